@@ -772,7 +772,7 @@ namespace ELREVIK
             // The result is 3 at index 0 ("1000,000"), 0 at index 3 ("1,000") and -3 at index 6
             // ("0,001"). It depends on the item order set in InitializeComponent.
             int num = 3 - this.timeOffsetIncDomain.SelectedIndex;
-            this.timeOffsetUpDown.Increment = new decimal(Module1.akl(10.0, num));
+            this.timeOffsetUpDown.Increment = new decimal(Module1.PowerOfTen(num));
         }
 
         private void highpassCheckBox_CheckedChanged(object sender, EventArgs e)

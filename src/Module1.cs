@@ -6,13 +6,17 @@ using System.Runtime.CompilerServices;
 using System.Security;
 using System.Windows.Forms;
 
-internal class Module1
+internal partial class Module1
 {
-    [MethodImplAttribute(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
-    public static extern double PowerOfTen(int exponent);
+    public static double PowerOfTen(int exponent)
+    {
+        return Math.Pow(10.0, exponent);
+    }
 
-    [MethodImplAttribute(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
-    public static extern int ToInteger(double value);
+    public static int ToInteger(double value)
+    {
+        return (int)value;
+    }
 
     internal static string FormatThreeDigits(double value)
     {

@@ -147,7 +147,7 @@ namespace ELREVIK.Graphics
 			{
 				string filename = saveFileDialog1.FileName;
 
-				BitmapExport.Save_png_image(bitmap,filename);
+				Module1.SaveBitmap(bitmap,filename);
 			}
 			saveFileDialog1.Dispose();
 		}

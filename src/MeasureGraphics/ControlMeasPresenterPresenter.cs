@@ -128,8 +128,8 @@ namespace ELREVIK.MeasureGraphics
         }
 
         public void SetColorCtrl(ColorCtrl colorCtrlIn) {
-            base.SetColorCtrl(colorCtrlIn);
-            // Relies on base.SetColorCtrl storing colorCtrlIn; a null argument would fail here
+            AssignColorCtrl(colorCtrlIn);
+            // Relies on AssignColorCtrl storing colorCtrlIn; a null argument would fail here
             // when mForm is set.
             if (mForm != null) colorCtrl.AssignClickControl(mForm.colorPanel, true, false);
         }

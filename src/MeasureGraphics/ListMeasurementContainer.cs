@@ -7,7 +7,7 @@ using Form = System.Windows.Forms.Form;
 
 namespace ELREVIK.MeasureGraphics
 {
-  class ListMeasurementContainer : BasicPresenterContainer, IDisposable
+  partial class ListMeasurementContainer : BasicPresenterContainer, IDisposable
   {
     /// <summary>
     /// list backs the indexer, Save, Clear, sorting and the form presenters; basiclist fills the

@@ -10,7 +10,7 @@ using ELREVIK.Measure;
 
 namespace ELREVIK.MeasureGraphics
 {
-	internal class FreqGraph : MouseZoomGraph
+	internal partial class FreqGraph : MouseZoomGraph
 	{
 		public ImpulseGraph impulseGraphFriend;
 
@@ -49,7 +49,7 @@ namespace ELREVIK.MeasureGraphics
 				throw;
 			}			
 		}
-		public FreqGraph(ControlFrequencyGraph plotArea) : base(plotArea,10,22050,Module1.azl(-60.0),Module1.azl(20.0)) 
+		public FreqGraph(ControlFrequencyGraph plotArea) : base(plotArea,10,22050,Module1.DecibelToAmplitude(-60.0),Module1.DecibelToAmplitude(20.0)) 
 		{
 			try {
 				this.phaseGraph = new Graph(plotArea,10,22050,-180,180);
@@ -105,7 +105,7 @@ namespace ELREVIK.MeasureGraphics
 			PrintXLabel("Frequency [Hz]");
 			if (fPlotAmplitude || fPlotTarget || fPlotHD)
 			{
-				if (this.yAxisMode == AxisMode.millipascal)
+				if (this.yAxisMode == AxisMode.eDBAmp)
 					PrintYLabel("Amplitude [dB]");
 				else
 					PrintYLabel("Amplitude");
@@ -131,8 +131,8 @@ namespace ELREVIK.MeasureGraphics
 				string FreqStr = cursorXFreq.ToString("F0") + "Hz";
 				
 				//y-value (= amplitude)
-				if (this.yAxisMode == AxisMode.millipascal)
-					AmpStr = Module1.bat(cursorYAmp).ToString("F1") + " dB";
+				if (this.yAxisMode == AxisMode.eDBAmp)
+					AmpStr = Module1.LogToDecibel(Module1.AmplitudeToLog(cursorYAmp)).ToString("F1") + " dB";
 				else
 					AmpStr = (cursorYAmp).ToString("F4");
 
@@ -157,15 +157,15 @@ namespace ELREVIK.MeasureGraphics
 					else
 					switch (this.impulseGraphFriend.GetMode())
 					{
-						case ImpulseGraphMode.samples:
+						case ImpulseGraphMode.eModeSamples:
 							// Samples are derived with a fixed 44.1 samples per ms, not the
 							// impulse graph's current sample rate.
 							TimeStr += (mT*44.1).ToString("F1") + " samples";
 							break;
-						case ImpulseGraphMode.timeMillisec:
+						case ImpulseGraphMode.eModeTime:
 							TimeStr += (mT).ToString("F2") + "ms";
 							break;
-						case ImpulseGraphMode.distanceCM:
+						case ImpulseGraphMode.eModeDistance:
 							// 34.4 cm per ms is the speed of sound used here; 0.25 ms shows as 8.6
 							// cm.
 							TimeStr += (mT*34.4).ToString("F1") + "cm";
@@ -242,7 +242,7 @@ namespace ELREVIK.MeasureGraphics
 					bitmapGraphics.DrawImageUnscaled(base.bitmap,p1);
 					p2 = new Point(0,h+2);
 					bitmapGraphics.DrawImageUnscaled(this.impulseGraphFriend.bitmap,p2);
-					Module1.apq(bitmap,savedlg.FileName);
+					Module1.SaveBitmap(bitmap,savedlg.FileName);
 					
 					if (bitmapGraphics!=null)
 						bitmapGraphics.Dispose();
@@ -293,8 +293,8 @@ namespace ELREVIK.MeasureGraphics
 			// SetGridWith2ndAxis(true).
 			SetBorders(borderXLeft, borderXRight + 20, borderYTop, borderYBot);
 			
-			HidePhaseAmpLimit = Module1.azl(-30.0);
-			HideHDAmpLimit = Module1.azl(-10.0);
+			HidePhaseAmpLimit = Module1.DecibelToAmplitude(-30.0);
+			HideHDAmpLimit = Module1.DecibelToAmplitude(-10.0);
 			fPlotPhase = true;
 			fPlotTarget = false;
 			fPlotAmplitude = true;
@@ -387,19 +387,19 @@ namespace ELREVIK.MeasureGraphics
 			
 			switch (this.mode)
 			{
-				case ImpulseGraphMode.samples:						
+				case ImpulseGraphMode.eModeSamples:						
 					this.fXAxisUseDPrefix = true;
 					DrawXGrid(1.0);						
 					// Sample rate in thousands per second for the label; 44100 gives "44.1k/sec.".
 					k = this.samplerate / 1000.0;					
 					XString = "Sample No. ( "  + k.ToString("F1") + "k/sec. )" ;												
 					break;
-				case ImpulseGraphMode.timeMillisec:
+				case ImpulseGraphMode.eModeTime:
 					this.fXAxisUseDPrefix = false;
 					DrawXGrid(this.SamplesToTime);						
 					XString = "Time [millisec]";
 					break;
-				case ImpulseGraphMode.distanceCM:
+				case ImpulseGraphMode.eModeDistance:
 					this.fXAxisUseDPrefix = false;
 					m = this.SamplesToCM;
 					// Switches from cm to m once the visible span reaches 10 m, so tick labels
@@ -527,7 +527,7 @@ namespace ELREVIK.MeasureGraphics
 			if (((CheckBox)sender).Checked)
 				SetYAxisMode(AxisMode.dBMirror0DB);
 			else
-				SetYAxisMode(AxisMode.linear);
+				SetYAxisMode(AxisMode.eLinear);
 			AutoZoom(false);
 			UpdatePlotArea();
 		}
@@ -569,7 +569,7 @@ namespace ELREVIK.MeasureGraphics
 			k = 1000.0 / samplerate * 34.4;
 			SamplesToCM = k;
 			SamplesToM = k / 100.0;			
-			mode = ImpulseGraphMode.samples;
+			mode = ImpulseGraphMode.eModeSamples;
 			impulseMouseMode = ImpulseMouseMode.window;
 			fImpulseWindowOntheMove = false;
 		

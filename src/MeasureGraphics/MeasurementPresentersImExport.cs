@@ -90,7 +90,7 @@ namespace ELREVIK.MeasureGraphics
         cmp.SetText("Import: " + Path.GetFileName(str));
 
         // to ensure that the infotext is actually updated
-        cmp.InvokeUpdatePlotEvent();
+        cmp.InvokeUpdatePlotAndWait();
       }
     }
 

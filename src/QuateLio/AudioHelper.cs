@@ -270,13 +270,13 @@ namespace ELREVIK.QuateLio
                     {
                         a = 0.0;
                     }
-                    Module1.setDoubleValueInUpDown(mainForm.dev.outputDBUpDown, a);
+                    Module1.SetClampedValue(mainForm.dev.outputDBUpDown, a);
                 }
                 // Runs for either sender. The amplitude box and the stored option are always
                 // derived from the dB box. So an amplitude typed above what 0 dB maps to is
                 // rewritten as the 0 dB amplitude.
                 b = Module1.DecibelToAmplitude(decimal.ToDouble(mainForm.dev.outputDBUpDown.Value));
-                Module1.setDoubleValueInUpDown(mainForm.dev.outputAmpUpDown, b);
+                Module1.SetClampedValue(mainForm.dev.outputAmpUpDown, b);
                 Options.Field.Dev.OutputPCMAmplitude = (float)b;
                 // Set again only at the end. If a conversion above throws, the flag stays false
                 // and the guarded handlers keep ignoring events.

@@ -168,7 +168,7 @@ namespace ELREVIK.QuateLio
 			if(pImExport != null)
 				pImExport.Dispose();
 
-			NativeFunctions.DeleteCliArray(colorCtrls);
+			Module1.DeleteCliArray(colorCtrls);
 
 			if(container != null) container.Dispose();
 			if(audio != null) audio.Dispose();
@@ -180,8 +180,8 @@ namespace ELREVIK.QuateLio
 			// mainForm is static, so disposing it here affects every MainCtrl.
 			if(mainForm != null) mainForm.Dispose();
 
-			NativeFunctions.releaseNativeResources();
-			NativeFunctions.releaseNativeBuffers();
+			Module1.releaseNativeResources();
+			Module1.releaseNativeBuffers();
 		}
 
 
@@ -360,16 +360,16 @@ namespace ELREVIK.QuateLio
 				freqGraph.ZoomOutToNewRange(
 					plotOptions.PlotFreqMin,
 					plotOptions.PlotFreqMax,
-					NativeFunctions.toFloat(Conf.Options.Field.Plot.PlotDbMin),
-					NativeFunctions.toFloat(Conf.Options.Field.Plot.PlotDbMax));
+					Module1.DecibelToAmplitude(Conf.Options.Field.Plot.PlotDbMin),
+					Module1.DecibelToAmplitude(Conf.Options.Field.Plot.PlotDbMax));
 			}
 
 			// ---------------
 			// Hide Stuff at low amplitudes
 			// ---------------
 
-			freqGraph.HidePhaseAmpLimit = NativeFunctions.toFloat(Conf.Options.Field.Plot.HidePhaseWhenBelowDB);
-			freqGraph.HideHDAmpLimit = NativeFunctions.toFloat(Conf.Options.Field.Plot.HideHDWhenBelowDB);
+			freqGraph.HidePhaseAmpLimit = Module1.DecibelToAmplitude(Conf.Options.Field.Plot.HidePhaseWhenBelowDB);
+			freqGraph.HideHDAmpLimit = Module1.DecibelToAmplitude(Conf.Options.Field.Plot.HideHDWhenBelowDB);
 
 
 
@@ -491,8 +491,8 @@ namespace ELREVIK.QuateLio
 			Conf.Options.Field.Plot.ColorSignal = color;
 
 			// Hide Stuff at low amplitudes
-			Conf.Options.Field.Plot.HidePhaseWhenBelowDB = NativeFunctions.fromFloat(freqGraph.HidePhaseAmpLimit);
-			Conf.Options.Field.Plot.HideHDWhenBelowDB = NativeFunctions.fromFloat(freqGraph.HideHDAmpLimit);
+			Conf.Options.Field.Plot.HidePhaseWhenBelowDB = Module1.LogToDecibel(Module1.AmplitudeToLog(freqGraph.HidePhaseAmpLimit));
+			Conf.Options.Field.Plot.HideHDWhenBelowDB = Module1.LogToDecibel(Module1.AmplitudeToLog(freqGraph.HideHDAmpLimit));
 
 			// checked
 			Conf.Options.Field.Plot.FreqLogAxis = mainForm.menu.logFreqMenuItem.Checked;
@@ -1227,7 +1227,7 @@ namespace ELREVIK.QuateLio
 			BasicMeasurementPresenter p0 = container.presenter[0], p1 = container.presenter[1], p2 = container.presenter[2];
 
 			// Perform stitching
-			NativeFunctions.stitchABC(p0.measPtr, p1.measPtr, p2.measPtr,
+			Module1.stitchABC(p0.measPtr, p1.measPtr, p2.measPtr,
 										fCenter,
 										nLengthOct, fMatchPhase);
 
@@ -1296,7 +1296,7 @@ namespace ELREVIK.QuateLio
 			BasicMeasurementPresenter p0 = container.presenter[0], p1 = container.presenter[1];
 
 			// Perform adjustment
-			NativeFunctions.matchAToB(p0.measPtr, p1.measPtr, fCenter, dLengthOct, fMatchPhase);
+			Module1.matchAToB(p0.measPtr, p1.measPtr, fCenter, dLengthOct, fMatchPhase);
 
 			// Which as an update of the plot
 			freqGraph.UpdatePlotArea();
@@ -1359,8 +1359,8 @@ namespace ELREVIK.QuateLio
 		
 			// A factor of 1.0 and an offset of 0.0 leave the data unscaled and unshifted, which
 			// undoes any earlier stitching correction on slot A.
-			NativeFunctions.setCorrectionFactor((MeasurementCore*) measA, 1.0);
-			NativeFunctions.setCorrectionOffset((MeasurementCore*) measA, 0.0);
+			Module1.setCorrectionFactor((MeasurementCore*) measA, 1.0);
+			Module1.setCorrectionOffset((MeasurementCore*) measA, 0.0);
 
 			// Update Graphs
 			impulseGraph.UpdatePlotArea();
@@ -1411,15 +1411,15 @@ namespace ELREVIK.QuateLio
 			int n = Conf.Options.Field.MakeMicCal.refCalSlot;
 			// The slot number from the up-down selects the entry in container.list whose comment
 			// is shown.
-			string s = new string(NativeFunctions.getCharBufferData((NativeCharBuffer*) NativeFunctions.getMeasurementComment(container.list, n)));
+			string s = new string(Module1.getCharBufferData((NativeCharBuffer*) Module1.getMeasurementComment(container.list, n)));
 			formAbcCalib.refCalNoteTextBox.Text = s;
 
 			n = Conf.Options.Field.MakeMicCal.refLowSlot;
-			s = new string(NativeFunctions.getCharBufferData((NativeCharBuffer*) NativeFunctions.getMeasurementComment(container.list, n)));
+			s = new string(Module1.getCharBufferData((NativeCharBuffer*) Module1.getMeasurementComment(container.list, n)));
 			formAbcCalib.refLowNoteTextBox.Text = s;
 
 			n = Conf.Options.Field.MakeMicCal.refHighSlot;
-			s = new string(NativeFunctions.getCharBufferData((NativeCharBuffer*) NativeFunctions.getMeasurementComment(container.list, n)));
+			s = new string(Module1.getCharBufferData((NativeCharBuffer*) Module1.getMeasurementComment(container.list, n)));
 			formAbcCalib.refHighNoteTextBox.Text = s;
 		}
 
@@ -1432,35 +1432,35 @@ namespace ELREVIK.QuateLio
 		AbcCalibUpdateForm()
 		{
 			// Ref cal
-			NativeFunctions.setNumericUpDownValue(formAbcCalib.refCalSlotUpDown, Conf.Options.Field.MakeMicCal.refCalSlot);
+			Module1.SetClampedValue(formAbcCalib.refCalSlotUpDown, Conf.Options.Field.MakeMicCal.refCalSlot);
 
 			// Ref low
-			NativeFunctions.setNumericUpDownValue(formAbcCalib.refLowSlotUpDown, Conf.Options.Field.MakeMicCal.refLowSlot);
+			Module1.SetClampedValue(formAbcCalib.refLowSlotUpDown, Conf.Options.Field.MakeMicCal.refLowSlot);
 
 			// Ref high
-			NativeFunctions.setNumericUpDownValue(formAbcCalib.refHighSlotUpDown, Conf.Options.Field.MakeMicCal.refHighSlot);
+			Module1.SetClampedValue(formAbcCalib.refHighSlotUpDown, Conf.Options.Field.MakeMicCal.refHighSlot);
 
 			// Win high
-			NativeFunctions.setNumericUpDownValue(formAbcCalib.winHighUpDown, Conf.Options.Field.MakeMicCal.winHighcm);
+			Module1.SetClampedValue(formAbcCalib.winHighUpDown, Conf.Options.Field.MakeMicCal.winHighcm);
 
 			// Win mid
-			NativeFunctions.setNumericUpDownValue(formAbcCalib.winMidUpDown, Conf.Options.Field.MakeMicCal.winMidcm);
+			Module1.SetClampedValue(formAbcCalib.winMidUpDown, Conf.Options.Field.MakeMicCal.winMidcm);
 
 			// Win low
-			NativeFunctions.setNumericUpDownValue(formAbcCalib.winLowUpDown, Conf.Options.Field.MakeMicCal.winLowcm);
+			Module1.SetClampedValue(formAbcCalib.winLowUpDown, Conf.Options.Field.MakeMicCal.winLowcm);
 
 			// Stitch high center
-			NativeFunctions.setNumericUpDownValue(	formAbcCalib.stitchHighCenterUpDown,
+			Module1.SetClampedValue(	formAbcCalib.stitchHighCenterUpDown,
 											Conf.Options.Field.MakeMicCal.stitchHighCenter);
 			// Stitch high width
-			NativeFunctions.setNumericUpDownValue(	formAbcCalib.stitchHighWidthUpDown,
+			Module1.SetClampedValue(	formAbcCalib.stitchHighWidthUpDown,
 											Conf.Options.Field.MakeMicCal.stitchHighWidth);
 
 			// Stitch low center
-			NativeFunctions.setNumericUpDownValue(	formAbcCalib.stitchLowCenterUpDown,
+			Module1.SetClampedValue(	formAbcCalib.stitchLowCenterUpDown,
 											Conf.Options.Field.MakeMicCal.stitchLowCenter);
 			// Stitch low width
-			NativeFunctions.setNumericUpDownValue(	formAbcCalib.stitchLowWidthUpDown,
+			Module1.SetClampedValue(	formAbcCalib.stitchLowWidthUpDown,
 											Conf.Options.Field.MakeMicCal.stitchLowWidth);
 		}
 

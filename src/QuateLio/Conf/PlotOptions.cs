@@ -118,6 +118,19 @@ namespace ELREVIK.QuateLio.Conf
         }
 
         /// <summary>
+        /// Runs after deserializing: the colours are rebuilt from their strings, and a line width
+        /// outside the 1..5 of the line width combo is set back to the default.
+        /// </summary>
+        public void PostLoad()
+        {
+            this.LoadColors();
+            if (this.LineWidth < 1 || this.LineWidth > 5)
+            {
+                this.LineWidth = 2;
+            }
+        }
+
+        /// <summary>
         /// Rebuilds the Color fields from the strings. Each string must be a form ColorConverter
         /// can parse.
         /// </summary>

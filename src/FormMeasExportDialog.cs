@@ -1,0 +1,7 @@
+namespace ELREVIK
+{
+	/// <summary>The export dialog of one measurement.</summary>
+	public class FormMeasExportDialog : FormMeasListExportDialog
+	{
+	}
+}

@@ -1,0 +1,11 @@
+using System.Windows.Forms;
+
+namespace ELREVIK.QuateLio
+{
+	public class FormMatchAToB : Form
+	{
+		public NumericUpDown centerUpDown = new NumericUpDown();
+		public NumericUpDown lengthUpDown = new NumericUpDown();
+		public CheckBox matchPhaseCheckBox = new CheckBox();
+	}
+}

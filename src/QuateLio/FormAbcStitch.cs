@@ -1,11 +1,12 @@
-using System.Windows.Forms;
+namespace ELREVIK.QuateLio{
+/// <summary>
+/// The same controls as FormMatchAToB: the band is the crossfade from A to B.
+/// </summary>
+public class FormAbcStitch : FormMatchAToB{
+   public FormAbcStitch(){
+      this.Name = "FormAbcStitch";
+      this.Text = "Stitching C = A -> B";
+   }
+}   // end of class FormAbcStitch
 
-namespace ELREVIK.QuateLio
-{
-	public class FormAbcStitch : Form
-	{
-		public NumericUpDown centerUpDown = new NumericUpDown();
-		public NumericUpDown lengthUpDown = new NumericUpDown();
-		public CheckBox matchPhaseCheckBox = new CheckBox();
-	}
-}
+}   // end of namespace ELREVIK.QuateLio

@@ -1241,10 +1241,10 @@ namespace ELREVIK.QuateLio
 			Color drawColor = freqGraph.plotArea.ForeColor;
 			freqGraph.SetDrawColor(drawColor);
 
-			double dHalfWidthRange = nLengthOct * 0.5;
+			double dHalfWidthRange = Math.Pow(2.0, nLengthOct * 0.5);
 
-			freqGraph.DrawLineVertical(fCenter - dHalfWidthRange);
-			freqGraph.DrawLineVertical(dHalfWidthRange + fCenter);
+			freqGraph.DrawLineVertical(fCenter / dHalfWidthRange);
+			freqGraph.DrawLineVertical(dHalfWidthRange * fCenter);
 
 			freqGraph.DisplayBitmap();
 		}
@@ -1307,10 +1307,10 @@ namespace ELREVIK.QuateLio
 			Color drawColor = freqGraph.plotArea.ForeColor;
 			freqGraph.SetDrawColor(drawColor);
 
-			double dHalfWidthRange = dLengthOct * 0.5;
+			double dHalfWidthRange = Math.Pow(2.0, dLengthOct * 0.5);
 
-			freqGraph.DrawLineVertical(fCenter - dHalfWidthRange);
-			freqGraph.DrawLineVertical(dHalfWidthRange + fCenter);
+			freqGraph.DrawLineVertical(fCenter / dHalfWidthRange);
+			freqGraph.DrawLineVertical(dHalfWidthRange * fCenter);
 
 			freqGraph.DisplayBitmap();
 		}
@@ -1395,7 +1395,7 @@ namespace ELREVIK.QuateLio
 
 
 		// **********************************
-		// Performa a new MicCal with the update button
+		// Store the reference slots and show their notes (ref up-downs and the update button)
 		// **********************************
 		private void
 		Action_AbcCalibRefChanged(object sender, EventArgs e)

@@ -150,10 +150,11 @@ internal unsafe partial class Module1
 		double[] dB, ph;
 		SampleResponse(m, f, out dB, out ph);
 
-		// search in log2 Qtc and log2 fb
+		// search in log2 Qtc and log2 fb, within Qtc 0.18..5.7 and fb f0/4..4 f1
+		double lf0 = Math.Log(f0, 2.0) - 2.0, lf1 = Math.Log(f1, 2.0) + 2.0;
 		double bestQ = 0.0, bestF = 0.0, best = double.MaxValue;
 		for (double lq = -2.5; lq <= 2.5; lq += 0.125)
-			for (double lf = Math.Log(f0, 2.0) - 2.0; lf <= Math.Log(f1, 2.0) + 2.0; lf += 1.0 / 12.0)
+			for (double lf = lf0; lf <= lf1; lf += 1.0 / 12.0)
 			{
 				double e = QBoxFitError(f, dB, lq, lf);
 				if (e < best) { best = e; bestQ = lq; bestF = lf; }
@@ -165,6 +166,8 @@ internal unsafe partial class Module1
 			{
 				double lq = bestQ + (i == 0 ? sq : i == 1 ? -sq : 0.0);
 				double lf = bestF + (i == 2 ? sf : i == 3 ? -sf : 0.0);
+				if (Math.Abs(lq) > 2.5 || lf < lf0 || lf > lf1)
+					continue;
 				double e = QBoxFitError(f, dB, lq, lf);
 				if (e < best) { best = e; bestQ = lq; bestF = lf; fMoved = true; }
 			}

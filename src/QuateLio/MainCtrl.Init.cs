@@ -1,19 +1,176 @@
 namespace ELREVIK.QuateLio
 {
 	using System;
+	using System.Windows.Forms;
+	using ELREVIK.GuiHelper;
+	using ELREVIK.MeasureGraphics;
 
 	unsafe partial class MainCtrl
 	{
-		const string TodoStart = "Start: entry point, main window, MainCtrl set-up and wiring, options persistence";
+		// ****************************************************
+		// Initialize()
+		// Creates the main form and every part, joins the controls to
+		// their handlers and shows the options. Main runs it once, after
+		// the constructor and before the message loop.
+		// ****************************************************
 
-		// **********************************
-		// Creates the main form and every part, and joins the controls
-		// to their handlers
-		// **********************************
 		public void
 		Initialize()
 		{
-			throw new NotImplementedException(TodoStart);
+			splashScreen.statusLabel.Text = "Building the main window";
+			splashScreen.Refresh();
+
+			// The main form must exist before the AudioHelper is created
+			mainForm = new Form1();
+			ControlMeasurements meas = mainForm.meas;
+			ControlMenu menu = mainForm.menu;
+
+			// ---------------
+			// Graphs
+			// ---------------
+			impulseGraph = new ImpulseGraph(meas.impGraph, 44100);
+			freqGraph = new FreqGraph(meas.freqGraph);
+			freqGraph.impulseGraphFriend = impulseGraph;
+			freqGraph.AssignToolTip(mainForm.toolTip);
+			impulseGraph.AssignToolTip(mainForm.toolTip);
+
+			// ---------------
+			// Colours in the order A, B, C, signal
+			// ---------------
+			colorCtrls = new MeasureGraphics.ColorCtrl[4];
+			for(int i = 0; i < colorCtrls.Length; i++)
+			{
+				colorCtrls[i] = new MeasureGraphics.ColorCtrl();
+				colorCtrls[i].ColorChanged += new EventHandler(Action_UpdatePlot);
+			}
+			colorCtrls[3].AssignClickControl(meas.colorSignalPanel, true, false);
+
+			// ---------------
+			// Measurements: slots A, B, C and the signal
+			// ---------------
+			container = new ListMeasurementContainer();
+			ControlMeasPresenter[] slotForms = { meas.mA, meas.mB, meas.mC };
+			pImExport = new MeasurementPresentersImExport();
+			pImExport.options = Conf.Options.Field.ImExport;
+			for(int i = 0; i < slotForms.Length; i++)
+			{
+				ControlMeasPresenterPresenter p = container.formpresenter[i];
+				// Set before and after the form is assigned, so the options window's panel and the
+				// slot's click panel both show the colour.
+				p.SetColorCtrl(colorCtrls[i]);
+				p.AssignMeasurementForm(slotForms[i]);
+				p.SetColorCtrl(colorCtrls[i]);
+				p.AssignImpulseGraph(impulseGraph);
+				pImExport.AddControlPresenter(p);
+				slotForms[i].measureButton.Click += new EventHandler(Action_MeasStart);
+				slotForms[i].plotCheckBox.Click += new EventHandler(Action_PlotSettingsChanged);
+			}
+			container.presenter[3].AssignColorCtrl(colorCtrls[3]);
+			container.UpdatePlotEvent += new EventHandler(Action_UpdatePlot);
+			freqGraph.AssignMeasurements(container);
+			impulseGraph.AssignMeasurements(container);
+			impulseGraph.Event_Parameters += new EventHandler(Action_ImpulseGraphParemetersChange);
+
+			// ---------------
+			// Text boxes of the Options menu
+			// ---------------
+			freqMinNumTextBox = new NumericTextBox(menu.plotFreqMin);
+			freqMaxNumTextBox = new NumericTextBox(menu.plotFreqMax);
+			freqTicNumTextBox = new NumericTextBox(menu.plotFreqTics);
+			ampMinNumTextBox = new NumericTextBox(menu.plotAmpDBMin);
+			ampMaxNumTextBox = new NumericTextBox(menu.plotAmpDBMax);
+			ampTicNumTextBox = new NumericTextBox(menu.plotAmpTics);
+			phaseHideNumTextBox = new NumericTextBox(menu.plotPhaseHideDB);
+			hdHideNumTextBox = new NumericTextBox(menu.plotHDHideDB);
+			NumericTextBox[] numTextBoxes = { freqMinNumTextBox, freqMaxNumTextBox, freqTicNumTextBox,
+				ampMinNumTextBox, ampMaxNumTextBox, ampTicNumTextBox, phaseHideNumTextBox, hdHideNumTextBox };
+			foreach(NumericTextBox box in numTextBoxes)
+				box.ValueChanged += new EventHandler(Action_PlotOptionsChanged);
+
+			// ---------------
+			// Audio
+			// ---------------
+			audio = new AudioHelper(this);
+			audio.InitializeGuiObjects();
+
+			// ---------------
+			// File menu
+			// ---------------
+			menu.openMenuItem.Click += new EventHandler(Action_OpenFile);
+			menu.openAppendMenuItem.Click += new EventHandler(Action_OpenAppendFile);
+			menu.clearMenuItem.Click += new EventHandler(Action_ClearMeasurements);
+			menu.saveMeasurementsWav.Click += new EventHandler(Action_SaveMeasurements);
+			menu.exportAllMeasurements.Click += new EventHandler(Action_MeasListExport);
+			menu.rearangeMenuItem.Click += new EventHandler(Action_Rearange);
+			menu.organizeMeasurements.Click += new EventHandler(Action_Rearange);
+			meas.organizeButton.Click += new EventHandler(Action_Rearange);
+			menu.freqSaveBitmapMenuItem.Click += new EventHandler(Action_SaveBitmap);
+			menu.freqImpSaveBitmapMenuItem.Click += new EventHandler(Action_SaveBitmap);
+			menu.impulseSaveBitmapMenuItem.Click += new EventHandler(Action_SaveBitmap);
+			menu.freqToClipBoard.Click += new EventHandler(Action_ToClipBoard);
+			menu.freqImpToClipBoard.Click += new EventHandler(Action_ToClipBoard);
+			menu.impToClipBoard.Click += new EventHandler(Action_ToClipBoard);
+			menu.imageResizeGraph.Click += new EventHandler(Action_ImageGraphResize);
+			menu.browseApplicationData.Click += new EventHandler(Action_BrowseAppData);
+			menu.exitMenuItem.Click += new EventHandler(Action_Exit);
+
+			// ---------------
+			// Options menu
+			// ---------------
+			menu.colorFgMenuItem.Click += new EventHandler(Action_ColorFgBgClick);
+			menu.colorBgMenuItem.Click += new EventHandler(Action_ColorFgBgClick);
+			menu.lineWidthComboBox.SelectedIndexChanged += new EventHandler(Action_LineWidthChanged);
+			ToolStripMenuItem[] plotOptionItems = { menu.linFreqMenuItem, menu.logFreqMenuItem, menu.linAmpMenuItem,
+				menu.decibelAmpMenuItem, menu.optionsImpulseShowHD, menu.optionFreqShowGating, menu.impulseInterpolate };
+			foreach(ToolStripMenuItem item in plotOptionItems)
+				item.Click += new EventHandler(Action_PlotOptionsChanged);
+			menu.impulseAsSamplesMenuItem.Click += new EventHandler(Action_ImpulseModeChanged);
+			menu.impulseAsTimeMenuItem.Click += new EventHandler(Action_ImpulseModeChanged);
+			menu.impulseAsDistanceMenuItem.Click += new EventHandler(Action_ImpulseModeChanged);
+			menu.resetSettingsMenuItem.Click += new EventHandler(Action_OptionsReset);
+			menu.loadSettingsMenuItem.Click += new EventHandler(Action_OptionsLoad);
+			menu.saveSettingsMenuItem.Click += new EventHandler(Action_OptionsSave);
+			// After a reset or a load the options are a new object; the im/export follows it
+			menu.resetSettingsMenuItem.Click += new EventHandler(Action_ImExportOptionsRenewed);
+			menu.loadSettingsMenuItem.Click += new EventHandler(Action_ImExportOptionsRenewed);
+			menu.showToolTipsMenuItem.Click += new EventHandler(Action_ShowToolTips);
+			menu.checkforUpdateAtStart.Click += new EventHandler(Action_CheckForUpdateAtStartup);
+
+			// ---------------
+			// Manipulation menu
+			// ---------------
+			menu.qboxSlotC.Click += new EventHandler(Action_QBox);
+
+			// ---------------
+			// Measurements page
+			// ---------------
+			meas.plotSignalCheckBox.Click += new EventHandler(Action_PlotSettingsChanged);
+			meas.plotAmpCheckBox.Click += new EventHandler(Action_PlotOptionsChanged);
+			meas.plotPhaseCheckBox.Click += new EventHandler(Action_PlotOptionsChanged);
+			meas.plotHdCheckBox.Click += new EventHandler(Action_PlotOptionsChanged);
+			meas.plotHdComboBox.SelectedIndexChanged += new EventHandler(Action_PlotOptionsChanged);
+			meas.freqWindowHighpassCheckBox.Click += new EventHandler(Action_FreqWindowEnabled);
+			meas.freqWindowLowpassCheckBox.Click += new EventHandler(Action_FreqWindowEnabled);
+			meas.freqWindowHighpassUpDown.ValueChanged += new EventHandler(Action_FreqWindowChanged);
+			meas.freqWindowLowpassUpDown.ValueChanged += new EventHandler(Action_FreqWindowChanged);
+			meas.nofTapsUpDown.ValueChanged += new EventHandler(Action_FreqWindowChanged);
+
+			// ---------------
+			// Data analysis page and the form
+			// ---------------
+			mainForm.analysis.normalize0dBCheckBox.Click += new EventHandler(Action_PlotOptionsChanged);
+			mainForm.DragEnter += new DragEventHandler(Action_DragEnter);
+			mainForm.KeyDown += new KeyEventHandler(Action_KeyDown);
+			mainForm.Shown += new EventHandler(Action_MainFormShown);
+
+			// ---------------
+			// Show the options
+			// ---------------
+			splashScreen.statusLabel.Text = "Loading the options";
+			splashScreen.Refresh();
+			audio.LoadFromOptions();
+			ApplyGraphicOptions(true);
+			LoadConfSlotNumbers();
 		}
 
 		// **********************************
@@ -24,6 +181,28 @@ namespace ELREVIK.QuateLio
 		{
 			SaveToOptions();
 			Conf.Options.SaveAutoSaved();
+		}
+
+		// **********************************
+		// The splash screen closes when the main window is up
+		// **********************************
+		private void Action_MainFormShown(object sender, EventArgs e)
+		{
+			splashScreen.Close();
+			splashScreen.Dispose();
+		}
+
+		// **********************************
+		// File > Save Measurements (wav-zip-archive)
+		// **********************************
+		private void Action_SaveMeasurements(object sender, EventArgs e)
+		{
+			container.SaveDialog();
+		}
+
+		private void Action_ImExportOptionsRenewed(object sender, EventArgs e)
+		{
+			pImExport.options = Conf.Options.Field.ImExport;
 		}
 	}
 }

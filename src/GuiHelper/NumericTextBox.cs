@@ -1,0 +1,85 @@
+using System;
+using System.Globalization;
+using System.Windows.Forms;
+
+namespace ELREVIK.GuiHelper
+{
+	/// <summary>
+	/// A number in a text box of the Options menu. What is typed is parsed when Enter is pressed or
+	/// the box is left; text that is no number is replaced by the last good value. SetValue only
+	/// shows a value and raises nothing.
+	/// </summary>
+	public class NumericTextBox
+	{
+		private ToolStripTextBox textBox;
+		private double value;
+
+		/// <summary>Raised with this NumericTextBox as sender when the user entered a new value.</summary>
+		public event EventHandler ValueChanged;
+
+		public NumericTextBox(ToolStripTextBox textBoxIn)
+		{
+			textBox = textBoxIn;
+			value = 0;
+			Parse(textBox.Text, out value);
+			textBox.KeyDown += new KeyEventHandler(Action_KeyDown);
+			textBox.Leave += new EventHandler(Action_Leave);
+		}
+
+		public void SetValue(double v)
+		{
+			value = v;
+			textBox.Text = v.ToString(CultureInfo.InvariantCulture);
+		}
+
+		public void SetValue(decimal v)
+		{
+			SetValue(decimal.ToDouble(v));
+		}
+
+		public double GetValue()
+		{
+			return value;
+		}
+
+		public int GetValueInt()
+		{
+			return (int)Math.Round(value);
+		}
+
+		// A decimal comma is read as a dot.
+		private static bool Parse(string text, out double result)
+		{
+			return double.TryParse(text.Trim().Replace(',', '.'), NumberStyles.Float, CultureInfo.InvariantCulture, out result);
+		}
+
+		private void Commit()
+		{
+			double typed;
+			if (!Parse(textBox.Text, out typed))
+			{
+				SetValue(value);
+				return;
+			}
+			if (typed != value)
+			{
+				value = typed;
+				if (ValueChanged != null) ValueChanged(this, EventArgs.Empty);
+			}
+		}
+
+		private void Action_KeyDown(object sender, KeyEventArgs e)
+		{
+			if (e.KeyCode == Keys.Enter)
+			{
+				e.SuppressKeyPress = true;
+				Commit();
+			}
+		}
+
+		private void Action_Leave(object sender, EventArgs e)
+		{
+			Commit();
+		}
+	}
+}

@@ -28,7 +28,8 @@ namespace ELREVIK.Measure
 		// the frequency response is computed with 2^mAnalysis points
 		public int mAnalysis;
 
-		// gating window in samples relative to time zero
+		// gating on (fWindowAuto) and its window in samples relative to time
+		// zero; fCompAbsoluteFR locks the start against manual changes
 		public bool fWindowAuto;
 		public int windowStart;
 		public int windowEnd;
@@ -72,10 +73,12 @@ namespace ELREVIK.Measure
 		public NativeCharBuffer name;
 		public NativeCharBuffer comment;
 
-		// impulse response; impulse[zero] is time zero
+		// impulse response; time zero at the fractional index zero, which lay
+		// delay samples after the start of the recording or file
 		public double* impulse;
 		public int length;
-		public int zero;
+		public double zero;
+		public double delay;
 
 		// log sweep only: the harmonic impulses 2nd..10th (hdCount of them, hdLength
 		// samples each, time zero at hdZero) and a noise segment of hdLength samples
@@ -92,7 +95,7 @@ namespace ELREVIK.Measure
 		public double freqStep;
 		public double* amp;
 		public double* phase;
-		// PlotHD order: THD, Noise, 2nd..10th HD, nBins each (null without harmonics)
+		// PlotHD order: THD, Noise, 2nd..10th HD, highest, nBins each (null without harmonics)
 		public double* hd;
 	}
 

@@ -14,11 +14,6 @@ namespace QuateLio.Tests
 		{
 			ControlMeasPresenter f = new ControlMeasPresenter();
 			f.Identifier = id;
-			f.optionsButton = new Button();
-			f.listComboBox = new ComboBox();
-			f.slotUpDown = new NumericUpDown();
-			f.infoLabel = new Label();
-			f.info2Label = new Label();
 			return f;
 		}
 

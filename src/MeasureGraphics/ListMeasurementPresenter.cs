@@ -105,19 +105,12 @@ namespace ELREVIK.MeasureGraphics
 			fAcceptSlotEvents = false;
 			if (comboBox != null)
 			{
-				bool fSelectedRenamed = false;
 				for (int i = 0; i < comboBox.Items.Count; i++)
 				{
 					string name = Module1.Measurement_GetName(Module1.MeasurementList_Get(list, i));
 					if ((string)comboBox.Items[i] != name)
-					{
 						comboBox.Items[i] = name;
-						fSelectedRenamed |= (i == slot);
-					}
 				}
-				// reselecting makes the shown text follow a renamed item
-				if (fSelectedRenamed)
-					comboBox.SelectedIndex = -1;
 				if (slot >= 0 && comboBox.SelectedIndex != slot)
 					comboBox.SelectedIndex = slot;
 			}

@@ -27,6 +27,8 @@ namespace ELREVIK.MeasureGraphics
 		// ********************************
 		public virtual void UpdateInfo()
 		{
+			if (infoLabel == null && info2Label == null)
+				return;
 			string info = "No data", info2 = "";
 			if (Module1.Measurement_HasData(measPtr))
 			{

@@ -225,10 +225,4 @@ internal unsafe partial class Module1
 			phase[i] = ph[k] + t * WrapDegrees(ph[k + 1] - ph[k]);
 		}
 	}
-
-	// the angle in -180..180 degrees
-	static double WrapDegrees(double a)
-	{
-		return a - 360.0 * Math.Floor((a + 180.0) / 360.0);
-	}
 }

@@ -1,17 +1,104 @@
 using System;
+using System.Drawing;
+using System.Windows.Forms;
 
 namespace ELREVIK
 {
 	// ********************************************************
-	// The record meter window
+	// The record meter window: the peak levels of the running
+	// stream as bars from -60 to 0 dBFS
 	// ********************************************************
 	internal static class VUMeterCtrl
 	{
-		const string Todo = "Measuring: signals, the loopback sound-device stand-in, deconvolution, calibration, Device & Signal and Data analysis pages";
+		const double FloorDB = -60.0;
 
-		public static bool Visible() { return false; }
-		public static void Show() { throw new NotImplementedException(Todo); }
-		public static void Hide() { throw new NotImplementedException(Todo); }
-		public static void NewStreamStatus(ELREVIK.PAudioII.StreamStatus status) { }
+		static Form form;
+		static Timer timer;
+		// the last status from the audio stream (any thread) and the levels shown
+		static PAudioII.StreamStatus status;
+		static readonly object sync = new object();
+		static double inputDB = FloorDB;
+		static double outputDB = FloorDB;
+
+		public static bool Visible()
+		{
+			return form != null && form.Visible;
+		}
+
+		public static void Show()
+		{
+			if (form == null)
+			{
+				form = new Form();
+				form.Text = "Record Meter";
+				form.ClientSize = new Size(260, 70);
+				form.FormBorderStyle = FormBorderStyle.FixedToolWindow;
+				form.ShowInTaskbar = false;
+				form.Paint += Action_Paint;
+				// Closing only hides, so the window keeps its place
+				form.FormClosing += delegate(object sender, FormClosingEventArgs e)
+				{
+					e.Cancel = true;
+					Hide();
+				};
+				timer = new Timer();
+				timer.Interval = 100;
+				timer.Tick += Action_Tick;
+			}
+			timer.Start();
+			form.Show();
+		}
+
+		public static void Hide()
+		{
+			if (form == null)
+				return;
+			timer.Stop();
+			form.Hide();
+		}
+
+		public static void NewStreamStatus(ELREVIK.PAudioII.StreamStatus newStatus)
+		{
+			lock (sync)
+				status = newStatus;
+		}
+
+		// the peaks fall back by 3 dB a tick
+		static void Action_Tick(object sender, EventArgs e)
+		{
+			PAudioII.StreamStatus s;
+			lock (sync)
+				s = status;
+			inputDB = Math.Max(inputDB - 3.0, PeakDB(s.inputPeak));
+			outputDB = Math.Max(outputDB - 3.0, PeakDB(s.outputPeak));
+			form.Invalidate();
+		}
+
+		static double PeakDB(double peak)
+		{
+			if (peak <= 0.0)
+				return FloorDB;
+			return Math.Max(FloorDB, Module1.LogToDecibel(Module1.AmplitudeToLog(peak)));
+		}
+
+		static void Action_Paint(object sender, PaintEventArgs e)
+		{
+			bool fRunning;
+			lock (sync)
+				fRunning = status.fRunning;
+			DrawBar(e.Graphics, 8, "In", inputDB);
+			DrawBar(e.Graphics, 30, "Out", outputDB);
+			e.Graphics.DrawString(fRunning ? "dBFS" : "Stream stopped", form.Font, Brushes.Black, 8, 52);
+		}
+
+		static void DrawBar(System.Drawing.Graphics g, int y, string label, double dB)
+		{
+			int width = 150;
+			int filled = (int)(width * (dB - FloorDB) / -FloorDB);
+			g.DrawString(label, form.Font, Brushes.Black, 8, y);
+			g.FillRectangle(Brushes.Black, 40, y, width, 14);
+			g.FillRectangle(dB > -3.0 ? Brushes.Red : Brushes.LimeGreen, 40, y, filled, 14);
+			g.DrawString(dB <= FloorDB ? "---" : dB.ToString("F1"), form.Font, Brushes.Black, 200, y);
+		}
 	}
 }

@@ -86,9 +86,11 @@ namespace ELREVIK.QuateLio
 	}
 	public class ControlDataAnalysis : UserControl
 	{
-		public CheckBox normalize0dBCheckBox;
+		public CheckBox normalize0dBCheckBox, highpassResultCheckBox, extendToNyquistCheckBox, timeWindowAutoCheckBox, timeZeroDetectCheckBox,
+			timeZeroInterpolateCheckBox, timeZeroLockCheckBox, saveMeasureWavesCheckBox;
+		public ComboBox timeZeroMethodComboBox;
 		public TextBox timeZeroLockDetectTextBox, debugOutputTextBox, debugRecordingTextBox, debugCorrTextBox;
-		public NumericUpDown saveMUpDown;
+		public NumericUpDown saveMUpDown, extendToNyquistUpDown;
 		public Button timeZeroLockUseButton, timeZeroLockHelpButton, debugOutputBrowseButton, debugRecordingBrowseButton, debugCorrBrowseButton;
 	}
 	public class FormSplashScreen : Form

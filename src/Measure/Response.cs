@@ -12,6 +12,8 @@ namespace ELREVIK.Measure
 		public int recordingLength;
 		public double* correlation;
 		public int N;
+		// time zero of the last analysis in correlation (fractional index)
+		public double zero;
 	}
 
 	// ********************************************************
@@ -21,6 +23,7 @@ namespace ELREVIK.Measure
 	{
 		public bool fEnabled;
 		public double* freq;
+		// amplitude [dB] and phase [degrees] at freq [Hz]
 		public double* amp;
 		public double* phase;
 		public int n;

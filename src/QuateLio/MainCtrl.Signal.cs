@@ -11,7 +11,21 @@ namespace ELREVIK.QuateLio
 		void
 		UpdateSignal()
 		{
-			throw new NotImplementedException("Measuring: signals, the loopback sound-device stand-in, deconvolution, calibration, Device & Signal and Data analysis pages");
+			ControlMeasurements meas = mainForm.meas;
+			Conf.FilterOptions filter = Conf.Options.Field.Filter;
+
+			filter.HighpassEnabled = meas.freqWindowHighpassCheckBox.Checked;
+			filter.LowpassEnabled = meas.freqWindowLowpassCheckBox.Checked;
+			filter.HighpassFreq = decimal.ToDouble(meas.freqWindowHighpassUpDown.Value);
+			filter.LowpassFreq = decimal.ToDouble(meas.freqWindowLowpassUpDown.Value);
+			// The tap count must be uneven
+			filter.NofTaps = decimal.ToInt32(meas.nofTapsUpDown.Value) | 1;
+
+			meas.freqWindowHighpassUpDown.Enabled = filter.HighpassEnabled;
+			meas.freqWindowLowpassUpDown.Enabled = filter.LowpassEnabled;
+			meas.nofTapsUpDown.Enabled = filter.HighpassEnabled || filter.LowpassEnabled;
+
+			audio.UpdateSignal();
 		}
 	}
 }

@@ -383,6 +383,22 @@ namespace ELREVIK.QuateLio
             dev.signalFadeOutCheckBox.Checked = s.FadeOut;
             Module1.SetClampedValue(dev.signalFadeInUpDown, s.FadeInms);
             Module1.SetClampedValue(dev.signalFadeOutUpDown, s.FadeOutms);
+            // Last of the signal: a change of M makes the signal from the page
+            Module1.SetClampedValue(dev.signalMUpDown, s.SignalLength);
+
+            // The frequency-window group of the measurements page. Each change
+            // reads the whole group into the filter options, so the values are
+            // taken first.
+            bool fHighpass = f.HighpassEnabled, fLowpass = f.LowpassEnabled;
+            double highpassFreq = f.HighpassFreq, lowpassFreq = f.LowpassFreq, nofTaps = f.NofTaps;
+            meas.freqWindowHighpassCheckBox.Checked = fHighpass;
+            meas.freqWindowLowpassCheckBox.Checked = fLowpass;
+            Module1.SetClampedValue(meas.freqWindowHighpassUpDown, highpassFreq);
+            Module1.SetClampedValue(meas.freqWindowLowpassUpDown, lowpassFreq);
+            Module1.SetClampedValue(meas.nofTapsUpDown, nofTaps);
+            meas.freqWindowHighpassUpDown.Enabled = fHighpass;
+            meas.freqWindowLowpassUpDown.Enabled = fLowpass;
+            meas.nofTapsUpDown.Enabled = fHighpass || fLowpass;
 
             dev.calMicCheckBox.Checked = a.MicCalibration;
             calMic->fEnabled = a.MicCalibration;
@@ -403,19 +419,7 @@ namespace ELREVIK.QuateLio
             cda.debugRecordingTextBox.Text = misc.SaveMeasureRec;
             cda.debugCorrTextBox.Text = misc.SaveMeasureCorr;
 
-            // the frequency-window group of the measurements page
-            meas.freqWindowHighpassCheckBox.Checked = f.HighpassEnabled;
-            meas.freqWindowLowpassCheckBox.Checked = f.LowpassEnabled;
-            Module1.SetClampedValue(meas.freqWindowHighpassUpDown, f.HighpassFreq);
-            Module1.SetClampedValue(meas.freqWindowLowpassUpDown, f.LowpassFreq);
-            Module1.SetClampedValue(meas.nofTapsUpDown, f.NofTaps);
-            meas.freqWindowHighpassUpDown.Enabled = f.HighpassEnabled;
-            meas.freqWindowLowpassUpDown.Enabled = f.LowpassEnabled;
-            meas.nofTapsUpDown.Enabled = f.HighpassEnabled || f.LowpassEnabled;
-
             UpdateKeepStreamAlive(d.KeepStreamActive);
-            // last, so the signal is made from the values above
-            Module1.SetClampedValue(dev.signalMUpDown, s.SignalLength);
             this.m = decimal.ToInt32(dev.signalMUpDown.Value);
             UpdateSignalLength();
             fReactOnGuiChanges = true;

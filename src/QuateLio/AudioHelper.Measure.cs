@@ -355,6 +355,7 @@ namespace ELREVIK.QuateLio
             dev.apiComboBox.SelectedIndex = d.ApiNumber;
             PopulateDevices();
             dev.sampleRateComboBox.SelectedIndex = d.SamplerateNo;
+            mainCtrl.impulseGraph.SetSamplerate(Samplerate());
             dev.deviceKeepStreamCheckBox.Checked = d.KeepStreamActive;
             dev.input1RadioButton.Checked = d.InputChannel == 0;
             dev.input2RadioButton.Checked = d.InputChannel == 1;

@@ -14,7 +14,7 @@ namespace ELREVIK
 
 		static Form form;
 		static Timer timer;
-		// the last status from the audio stream (any thread) and the levels shown
+		// the status from the audio stream (any thread) and the levels shown
 		static PAudioII.StreamStatus status;
 		static readonly object sync = new object();
 		static double inputDB = FloorDB;
@@ -57,10 +57,15 @@ namespace ELREVIK
 			form.Hide();
 		}
 
+		// the peaks gather until the next tick shows them
 		public static void NewStreamStatus(ELREVIK.PAudioII.StreamStatus newStatus)
 		{
 			lock (sync)
-				status = newStatus;
+			{
+				status.fRunning = newStatus.fRunning;
+				status.inputPeak = Math.Max(status.inputPeak, newStatus.inputPeak);
+				status.outputPeak = Math.Max(status.outputPeak, newStatus.outputPeak);
+			}
 		}
 
 		// the peaks fall back by 3 dB a tick
@@ -68,7 +73,10 @@ namespace ELREVIK
 		{
 			PAudioII.StreamStatus s;
 			lock (sync)
+			{
 				s = status;
+				status.inputPeak = status.outputPeak = 0;
+			}
 			inputDB = Math.Max(inputDB - 3.0, PeakDB(s.inputPeak));
 			outputDB = Math.Max(outputDB - 3.0, PeakDB(s.outputPeak));
 			form.Invalidate();

@@ -73,7 +73,7 @@ namespace ELREVIK.QuateLio
             return Path.Combine(Module1.GetAppDataFolder(), name);
         }
 
-        public static int Samplerate()
+        static int Samplerate()
         {
             return Samplerates[Options.Field.Dev.SamplerateNo];
         }

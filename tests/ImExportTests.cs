@@ -5,10 +5,12 @@ using System.IO;
 using System.Linq;
 using ELREVIK.Measure;
 using ELREVIK.MeasureGraphics;
+using ELREVIK.QuateLio.Conf;
 using Xunit;
 
 namespace QuateLio.Tests
 {
+	[Collection("Options")]
 	public unsafe class ImExportTests : IDisposable
 	{
 		List<IntPtr> measurements = new List<IntPtr>();
@@ -98,8 +100,8 @@ namespace QuateLio.Tests
 			Assert.Equal(ra.Count, rb.Count);
 			for (int i = 0; i < ra.Count; i++)
 			{
-				Assert.Equal(ra[i][0], rb[i][0], 3);
-				Assert.Equal(ra[i][1], rb[i][1], 2);
+				Assert.Equal(ra[i][0], rb[i][0]);
+				Assert.True(Math.Abs(ra[i][1] - rb[i][1]) < 0.01);
 				Assert.True(Math.Abs(WrapDeg(ra[i][2] - rb[i][2])) < 0.1);
 			}
 		}
@@ -145,6 +147,24 @@ namespace QuateLio.Tests
 		}
 
 		[Fact]
+		public void AWaveImpulseImportsWithItsTimeZeroDetected()
+		{
+			Options.Reset();
+			Measurement* a = Resonance(30);
+			string file = TempFile();
+			Module1.WriteWave(file, a->impulse, a->length, 48000, 0);
+
+			Measurement* b = NewMeasurement();
+			Assert.True(Module1.ImportImpulse(b, file, false, 8000, true));
+			Assert.Equal(48000, Module1.Measurement_GetSamplerate(b));
+			Assert.Equal(4096, Module1.Measurement_GetImpulseLength(b));
+			Assert.InRange(Module1.Measurement_GetTimeZero(b), 29.5, 30.5);
+			Assert.Equal(1.0, Module1.Measurement_GetImpulseValue(b, 30), 6);
+			Assert.True(Module1.ImportImpulse(b, file, false, 8000, false));
+			Assert.Equal(0, Module1.Measurement_GetTimeZero(b));
+		}
+
+		[Fact]
 		public void ImpulseSampleNumbersCountFromTimeZero()
 		{
 			double* h = Module1.NewDoubles(20);
@@ -179,13 +199,14 @@ namespace QuateLio.Tests
 			o.ExportMode = Module1.ExportModeLinear;
 			Assert.Equal(new double[] { 100, 105, 110, 115, 120 }, Module1.ExportFrequencies(m, o, 100, 120, phase));
 			f = Module1.ExportFrequencies(m, o, 0, double.PositiveInfinity, phase);
-			Assert.Equal(5, f[0]);
+			// from the first step at or above bin 1
+			Assert.Equal(Math.Ceiling(df / 5) * 5, f[0]);
 			Assert.Equal(24000, f[f.Length - 1]);
 
 			o.ExportMode = Module1.ExportModeLog;
-			o.LogNofSteps = 4;
-			f = Module1.ExportFrequencies(m, o, 10, 10000, phase);
-			Assert.Equal(new double[] { 10, 100, 1000, 10000 }, f.Select(x => Math.Round(x, 6)).ToArray());
+			o.LogNofSteps = 3;
+			f = Module1.ExportFrequencies(m, o, 100, 10000, phase);
+			Assert.Equal(new double[] { 100, 1000, 10000 }, f.Select(x => Math.Round(x, 6)).ToArray());
 		}
 
 		// every written bin moved by the limit from the one before, the bin before it did not

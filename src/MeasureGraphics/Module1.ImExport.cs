@@ -248,9 +248,8 @@ internal unsafe partial class Module1
 	}
 
 	// ********************************
-	// The information header: a line per measurement (name, sample
-	// rate, comment, info) and the column titles, each behind the
-	// comment string
+	// The information header: the comment and info lines of each
+	// measurement and the column titles, each behind the comment string
 	// ********************************
 	static void WriteHeader(TextWriter w, ImExportOptions o, Measurement*[] ms, string title, string columns)
 	{
@@ -258,11 +257,7 @@ internal unsafe partial class Module1
 		w.WriteLine(c + " " + title + ", exported " + DateTime.Now.ToString("yyyy-MM-dd HH:mm", CultureInfo.InvariantCulture));
 		foreach (Measurement* m in ms)
 		{
-			w.WriteLine(c + " " + Measurement_GetName(m) + ", samplerate " + Measurement_GetSamplerate(m) + " Hz");
-			string comment = Measurement_GetComment(m);
-			if (!string.IsNullOrEmpty(comment))
-				w.WriteLine(c + " " + comment);
-			foreach (string line in Measurement_GetInfo(m).Split('\n'))
+			foreach (string line in (Measurement_GetComment(m) + "\n" + Measurement_GetInfo(m)).Split('\n'))
 				if (line.Trim().Length > 0)
 					w.WriteLine(c + " " + line.TrimEnd('\r'));
 		}

@@ -37,6 +37,7 @@ namespace ELREVIK.Graphics
 		private int nXTics, nYTics;
 		private Pen pen;
 		private List<PointF> curve = new List<PointF>();
+		private int curveColumn, curveColumnStart;
 
 		public Graph(Control plotAreaIn, double xminin, double xmaxin, double yminin, double ymaxin)
 		{
@@ -466,7 +467,25 @@ namespace ELREVIK.Graphics
 				return;
 			}
 			// Far off points are pulled in to keep the coordinates in the range GDI+ takes.
-			curve.Add(new PointF((float)Math.Max(-1e5, Math.Min(1e5, px)), (float)Math.Max(-1e5, Math.Min(1e5, py))));
+			PointF p = new PointF((float)Math.Max(-1e5, Math.Min(1e5, px)), (float)Math.Max(-1e5, Math.Min(1e5, py)));
+			int column = (int)Math.Floor(p.X);
+			if (curve.Count == 0 || column != curveColumn)
+			{
+				curveColumn = column;
+				curveColumnStart = curve.Count;
+			}
+			else if (curve.Count - curveColumnStart == 4)
+			{
+				// A pixel column keeps its first, lowest, highest and last point, which draw the same.
+				int i = curveColumnStart;
+				float lo = Math.Min(Math.Min(curve[i + 1].Y, curve[i + 2].Y), Math.Min(curve[i + 3].Y, p.Y));
+				float hi = Math.Max(Math.Max(curve[i + 1].Y, curve[i + 2].Y), Math.Max(curve[i + 3].Y, p.Y));
+				curve[i + 1] = new PointF(p.X, lo);
+				curve[i + 2] = new PointF(p.X, hi);
+				curve[i + 3] = p;
+				return;
+			}
+			curve.Add(p);
 		}
 
 		// Draws the current curve inside the plot rectangle and starts a new one.

@@ -2,13 +2,78 @@ using System;
 using System.Drawing;
 using System.IO;
 using System.Windows.Forms;
+using ELREVIK;
 using ELREVIK.Graphics;
+using ELREVIK.Measure;
+using ELREVIK.MeasureGraphics;
 using Xunit;
 
 namespace QuateLio.Tests
 {
-	public class GraphTests
+	public unsafe class GraphTests
 	{
+		class Container : BasicPresenterContainer
+		{
+			public BasicMeasurementPresenter[] presenters;
+			public override BasicMeasurementPresenter[] GetPresenters() { return presenters; }
+		}
+
+		class TestFreqGraph : FreqGraph
+		{
+			public TestFreqGraph(ControlFrequencyGraph c) : base(c) { }
+			public Rectangle Plot { get { return Rectangle.FromLTRB(pixxMin, pixyMin, pixxMax, pixyMax); } }
+		}
+
+		class TestImpulseGraph : ImpulseGraph
+		{
+			public TestImpulseGraph(ControlImpulseGraph c) : base(c, 44100) { }
+			public Rectangle Plot { get { return Rectangle.FromLTRB(pixxMin, pixyMin, pixxMax, pixyMax); } }
+			public void Mouse(string what, MouseButtons button, int x, int y)
+			{
+				MouseEventArgs e = new MouseEventArgs(button, 1, x, y, 0);
+				if (what == "down") Action_MouseDown(this, e);
+				else if (what == "move") Action_MouseMove(this, e);
+				else Action_MouseUp(this, e);
+			}
+		}
+
+		// A measurement of n samples with time zero at n/2 and the given samples from there on,
+		// in a presenter of a container.
+		static Container Measure(params double[] taps)
+		{
+			int n = 4096;
+			double[] h = new double[n];
+			Array.Copy(taps, 0, h, n / 2, taps.Length);
+			Measurement* m = (Measurement*)Module1.NativeAlloc(sizeof(Measurement));
+			Module1.Measurement_Init(m);
+			fixed (double* d = h)
+				Module1.Measurement_SetImpulse(m, d, n, n / 2, 44100);
+			BasicMeasurementPresenter p = new BasicMeasurementPresenter();
+			p.fPlot = true;
+			p.measPtr = m;
+			p.FreqLineWidth = 3;
+			p.PhaseLineWidth = 3;
+			p.ImpulseLineWidth = 3;
+			Container c = new Container();
+			c.presenters = new[] { p };
+			return c;
+		}
+
+		static void Free(Container c)
+		{
+			Module1.Measurement_Free(c.presenters[0].measPtr);
+			Module1.NativeFree(c.presenters[0].measPtr);
+		}
+
+		// Whether a pixel of the colour lies within 2 rows of row in column x.
+		static bool CurveAt(Bitmap b, int x, double row, Color color)
+		{
+			for (int y = (int)Math.Round(row) - 2; y <= (int)Math.Round(row) + 2; y++)
+				if (b.GetPixel(x, y).ToArgb() == color.ToArgb())
+					return true;
+			return false;
+		}
+
 		class TestPanel : Panel
 		{
 			public void Mouse(string what, MouseButtons button, int x, int y)
@@ -121,6 +186,107 @@ namespace QuateLio.Tests
 				}
 				File.Delete(name);
 			}
+		}
+
+		[Fact]
+		public void TheAmplitudeIsDrawnAtItsLevelAndFrequencyOnLogAndLinearAxes()
+		{
+			// two taps of 0.5: the amplitude is |cos(pi f / fs)|, -3.01 dB at fs/4, -6.02 dB at fs/3
+			Container c = Measure(0.5, 0.5);
+			using (TestFreqGraph g = new TestFreqGraph(new ControlFrequencyGraph()))
+			{
+				g.AssignMeasurements(c);
+				g.fPlotPhase = false;
+				g.fPlotWindowFrequency = false;
+				g.SetYAxisMode(AxisMode.eDBAmp);
+				g.ZoomOutToNewRange(20, 20000, Module1.DecibelToAmplitude(-40), Module1.DecibelToAmplitude(10));
+				Rectangle r = g.Plot;
+				foreach (bool log in new[] { true, false })
+				{
+					g.SetXAxisMode(log ? AxisMode.eDBLog : AxisMode.eLinear);
+					g.UpdatePlotArea();
+					foreach (double f in new[] { 1000.0, 11025, 14700 })
+					{
+						double dB = 20 * Math.Log10(Math.Cos(Math.PI * f / 44100));
+						double t = log ? Math.Log10(f / 20) / 3 : (f - 20) / 19980;
+						int x = (int)Math.Round(r.Left + t * r.Width);
+						Assert.True(CurveAt(g.bitmap, x, r.Bottom - (dB + 40) / 50 * r.Height, Color.DarkBlue), log + " " + f);
+					}
+				}
+
+				// the phase (-180 f / fs degrees) is left out where the amplitude is below -3 dB
+				g.fPlotAmplitude = false;
+				g.fPlotPhase = true;
+				g.HidePhaseAmpLimit = Module1.DecibelToAmplitude(-3);
+				g.UpdatePlotArea();
+				int x1k = (int)Math.Round(r.Left + (1000 - 20) / 19980.0 * r.Width);
+				Assert.True(CurveAt(g.bitmap, x1k, r.Bottom - (180 - 180 * 1000 / 44100.0) / 360 * r.Height, Color.DarkBlue));
+				int x15k = (int)Math.Round(r.Left + (15000 - 20) / 19980.0 * r.Width);
+				for (int y = r.Top; y <= r.Bottom; y++)
+					Assert.NotEqual(Color.DarkBlue.ToArgb(), g.bitmap.GetPixel(x15k, y).ToArgb());
+			}
+			Free(c);
+		}
+
+		[Fact]
+		public void TheImpulseIsAutoZoomedAndDrawnAndItsWindowStartIsDragged()
+		{
+			Container c = Measure(0.5);
+			Measurement* m = c.presenters[0].measPtr;
+			using (TestImpulseGraph g = new TestImpulseGraph(new ControlImpulseGraph()))
+			{
+				g.AssignMeasurements(c);
+				g.AutoZoom(true);
+				Assert.True(g.GetXMin() < 0 && g.GetXMax() > 0 && g.GetXMax() < 100);
+				Assert.Equal(0.525, g.GetYMax(), 6);
+				g.UpdatePlotArea();
+				Rectangle r = g.Plot;
+				int x0 = (int)Math.Round(r.Left - g.GetXMin() / (g.GetXMax() - g.GetXMin()) * r.Width);
+				Assert.True(CurveAt(g.bitmap, x0, r.Bottom - (0.5 - g.GetYMin()) / (g.GetYMax() - g.GetYMin()) * r.Height, Color.DarkBlue));
+
+				ListMeasurementPresenter.S_SetImpulseWindowAuto((MeasurementCore*)m, true);
+				ListMeasurementPresenter.S_SetImpulseWindowStart((MeasurementCore*)m, -100, true);
+				ListMeasurementPresenter.S_SetImpulseWindowEndManual((MeasurementCore*)m, 1000);
+				g.SetPlotRange(-1000, 1000, -1, 1);
+				int events = 0;
+				g.Event_Parameters += delegate { events++; };
+				int from = (int)Math.Round(g.XToPix(-100)), to = (int)Math.Round(g.XToPix(-300));
+				g.Mouse("move", MouseButtons.None, from, 60);
+				g.Mouse("down", MouseButtons.Left, from, 60);
+				g.Mouse("move", MouseButtons.Left, to, 60);
+				g.Mouse("up", MouseButtons.Left, to, 60);
+				Assert.InRange(m->core.windowStart, -305, -295);
+				Assert.Equal(1000, m->core.windowEnd);
+				Assert.True(events > 0);
+				Assert.Equal(-1000, g.GetXMin());
+			}
+			Free(c);
+		}
+
+		[Fact]
+		public void TheReverberationViewShowsTheEnergyDecayInDecibels()
+		{
+			// exp(-i/100): the energy after t samples is down by 20 t / (100 ln 10) dB
+			double[] taps = new double[1500];
+			for (int i = 0; i < taps.Length; i++)
+				taps[i] = Math.Exp(-i / 100.0);
+			Container c = Measure(taps);
+			using (TestImpulseGraph g = new TestImpulseGraph(new ControlImpulseGraph()))
+			{
+				g.AssignMeasurements(c);
+				g.SetPlotRange(-100, 900, -1, 1);
+				g.Action_ReverberationButton(null, null);
+				// mirror axis from the 0 dB reference (-70 dB) to 1 dB above the peak
+				Rectangle r = g.Plot;
+				double top = 70 + 20 * Math.Log10(1.12);
+				foreach (int t in new[] { 0, 230, 460 })
+				{
+					double dB = -20 * t / (100 * Math.Log(10));
+					int x = (int)Math.Round(r.Left + (t + 100) / 1000.0 * r.Width);
+					Assert.True(CurveAt(g.bitmap, x, r.Bottom - (dB + 70) / top * r.Height, Color.DarkBlue), t.ToString());
+				}
+			}
+			Free(c);
 		}
 	}
 }

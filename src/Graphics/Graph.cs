@@ -339,29 +339,62 @@ namespace ELREVIK.Graphics
 				bitmapGraphics.DrawString(s, plotArea.Font, brush, x, y);
 		}
 
+		// Which tics get a label: all, else those at multiples of 2, 5, 10, 20 ... steps (on a log
+		// axis those at 1, 2, 5 times a power of ten, then at 1 times every first, second ...
+		// power), the first choice whose labels keep apart. pos and extent are along the axis.
+		private static bool[] ChooseLabels(List<double> tics, float[] pos, float[] extent, bool fLog)
+		{
+			double[] steps = { 1, 2, 5 };
+			double step = tics.Count > 1 ? tics[1] - tics[0] : 1;
+			bool[] show = new bool[tics.Count];
+			for (int c = 0; ; c++)
+			{
+				double stride = step * steps[c % 3] * Module1.PowerOfTen(c / 3);
+				for (int i = 0; i < tics.Count; i++)
+				{
+					if (fLog)
+					{
+						int decade = (int)Math.Floor(Math.Log10(tics[i]) + 1e-9);
+						int m = (int)Math.Round(tics[i] / Module1.PowerOfTen(decade));
+						show[i] = c == 0 || (c == 1 && (m == 1 || m == 2 || m == 5)) || (c >= 2 && m == 1 && decade % (c - 1) == 0);
+					}
+					else
+						show[i] = Math.Abs(tics[i] / stride - Math.Round(tics[i] / stride)) < 1e-6;
+				}
+				bool fApart = true;
+				for (int i = 0, last = -1; i < tics.Count; i++)
+					if (show[i])
+					{
+						if (last >= 0 && Math.Abs(pos[i] - pos[last]) < (extent[i] + extent[last]) / 2 + 4)
+							fApart = false;
+						last = i;
+					}
+				if (fApart)
+					return show;
+			}
+		}
+
 		// The frame and the x grid; the tic labels show x * scale.
 		protected void DrawXGrid(double scale)
 		{
-			List<double> tics = xAxisMode == AxisMode.eDBLog ? LogTics(xmin * scale, xmax * scale, nXTics)
-				: LinearTics(xmin * scale, xmax * scale, nXTics);
-			float lastRight = float.MinValue;
+			bool fLog = xAxisMode == AxisMode.eDBLog;
+			List<double> tics = fLog ? LogTics(xmin * scale, xmax * scale, nXTics) : LinearTics(xmin * scale, xmax * scale, nXTics);
+			float[] pos = new float[tics.Count], width = new float[tics.Count];
+			string[] labels = new string[tics.Count];
 			using (Pen gridPen = new Pen(GridColor()))
 			using (Pen framePen = new Pen(plotArea.ForeColor))
 			{
-				foreach (double t in tics)
+				for (int i = 0; i < tics.Count; i++)
 				{
-					float px = (float)Math.Round(XToPix(t / scale));
-					bitmapGraphics.DrawLine(gridPen, px, pixyMin + 1, px, pixyMax - 1);
-					// A label that would overlap the one before is left out.
-					string s = TicLabel(t, fXAxisUseDPrefix);
-					SizeF size = bitmapGraphics.MeasureString(s, plotArea.Font);
-					float left = px - size.Width / 2;
-					if (left > lastRight)
-					{
-						DrawText(s, left, pixyMax + 2);
-						lastRight = left + size.Width + 2;
-					}
+					pos[i] = (float)Math.Round(XToPix(tics[i] / scale));
+					labels[i] = TicLabel(tics[i], fXAxisUseDPrefix);
+					width[i] = bitmapGraphics.MeasureString(labels[i], plotArea.Font).Width;
+					bitmapGraphics.DrawLine(gridPen, pos[i], pixyMin + 1, pos[i], pixyMax - 1);
 				}
+				bool[] show = ChooseLabels(tics, pos, width, fLog);
+				for (int i = 0; i < tics.Count; i++)
+					if (show[i])
+						DrawText(labels[i], pos[i] - width[i] / 2, pixyMax + 2);
 				bitmapGraphics.DrawRectangle(framePen, pixxMin, pixyMin, pixxMax - pixxMin, pixyMax - pixyMin);
 			}
 		}
@@ -371,26 +404,30 @@ namespace ELREVIK.Graphics
 		{
 			double lo = YScale(ymin), hi = YScale(ymax);
 			List<double> tics = LinearTics(Math.Min(lo, hi), Math.Max(lo, hi), nYTics);
-			float lastTop = float.MaxValue;
+			float[] pos = new float[tics.Count], height = new float[tics.Count];
+			string[] labels = new string[tics.Count];
 			using (Pen gridPen = new Pen(GridColor()))
 			using (Pen ticPen = new Pen(plotArea.ForeColor))
-				foreach (double t in tics)
+			{
+				for (int i = 0; i < tics.Count; i++)
 				{
-					float py = (float)Math.Round(YToPix(YUnscale(t)));
-					if (fSecondAxis)
-						bitmapGraphics.DrawLine(ticPen, pixxMax - 3, py, pixxMax, py);
-					else
-						bitmapGraphics.DrawLine(gridPen, pixxMin + 1, py, pixxMax - 1, py);
+					pos[i] = (float)Math.Round(YToPix(YUnscale(tics[i])));
 					// The mirror axis is labelled with the level in dB on both sides.
-					string s = Module1.FormatThreeDigits(yAxisMode == AxisMode.dBMirror0DB ? Math.Abs(t) + yAxisModedBMirror0DB : t);
-					SizeF size = bitmapGraphics.MeasureString(s, plotArea.Font);
-					float top = py - size.Height / 2;
-					if (top + size.Height <= lastTop)
-					{
-						DrawText(s, fSecondAxis ? pixxMax + 2 : pixxMin - 2 - size.Width, top);
-						lastTop = top;
-					}
+					labels[i] = Module1.FormatThreeDigits(yAxisMode == AxisMode.dBMirror0DB ? Math.Abs(tics[i]) + yAxisModedBMirror0DB : tics[i]);
+					height[i] = bitmapGraphics.MeasureString(labels[i], plotArea.Font).Height;
+					if (fSecondAxis)
+						bitmapGraphics.DrawLine(ticPen, pixxMax - 3, pos[i], pixxMax, pos[i]);
+					else
+						bitmapGraphics.DrawLine(gridPen, pixxMin + 1, pos[i], pixxMax - 1, pos[i]);
 				}
+				bool[] show = ChooseLabels(tics, pos, height, false);
+				for (int i = 0; i < tics.Count; i++)
+					if (show[i])
+					{
+						float w = bitmapGraphics.MeasureString(labels[i], plotArea.Font).Width;
+						DrawText(labels[i], fSecondAxis ? pixxMax + 2 : pixxMin - 2 - w, pos[i] - height[i] / 2);
+					}
+			}
 		}
 
 		protected void PrintXLabel(string label)

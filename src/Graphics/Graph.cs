@@ -406,6 +406,7 @@ namespace ELREVIK.Graphics
 			List<double> tics = LinearTics(Math.Min(lo, hi), Math.Max(lo, hi), nYTics);
 			float[] pos = new float[tics.Count], height = new float[tics.Count];
 			string[] labels = new string[tics.Count];
+			SizeF[] size = new SizeF[tics.Count];
 			using (Pen gridPen = new Pen(GridColor()))
 			using (Pen ticPen = new Pen(plotArea.ForeColor))
 			{
@@ -414,7 +415,8 @@ namespace ELREVIK.Graphics
 					pos[i] = (float)Math.Round(YToPix(YUnscale(tics[i])));
 					// The mirror axis is labelled with the level in dB on both sides.
 					labels[i] = Module1.FormatThreeDigits(yAxisMode == AxisMode.dBMirror0DB ? Math.Abs(tics[i]) + yAxisModedBMirror0DB : tics[i]);
-					height[i] = bitmapGraphics.MeasureString(labels[i], plotArea.Font).Height;
+					size[i] = bitmapGraphics.MeasureString(labels[i], plotArea.Font);
+					height[i] = size[i].Height;
 					if (fSecondAxis)
 						bitmapGraphics.DrawLine(ticPen, pixxMax - 3, pos[i], pixxMax, pos[i]);
 					else
@@ -423,10 +425,7 @@ namespace ELREVIK.Graphics
 				bool[] show = ChooseLabels(tics, pos, height, false);
 				for (int i = 0; i < tics.Count; i++)
 					if (show[i])
-					{
-						float w = bitmapGraphics.MeasureString(labels[i], plotArea.Font).Width;
-						DrawText(labels[i], fSecondAxis ? pixxMax + 2 : pixxMin - 2 - w, pos[i] - height[i] / 2);
-					}
+						DrawText(labels[i], fSecondAxis ? pixxMax + 2 : pixxMin - 2 - size[i].Width, pos[i] - height[i] / 2);
 			}
 		}
 

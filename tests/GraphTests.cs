@@ -102,7 +102,7 @@ namespace QuateLio.Tests
 		[Fact]
 		public void MouseZoomsInToTheDraggedAreaAndRightClickZoomsBack()
 		{
-			TestPanel panel = NewPanel();
+			using (TestPanel panel = NewPanel())
 			using (TestGraph g = new TestGraph(panel, 0, 100, 0, 10))
 			using (Graph phase = new Graph(panel, 0, 100, -180, 180))
 			{
@@ -141,7 +141,7 @@ namespace QuateLio.Tests
 		[Fact]
 		public void AxesMapLogFrequencyDecibelAndTheMirroredDecibels()
 		{
-			TestPanel panel = NewPanel();
+			using (TestPanel panel = NewPanel())
 			using (Graph g = new Graph(panel, 10, 10000, Module1.DecibelToAmplitude(-60), 1))
 			{
 				double left = g.XToPix(10), right = g.XToPix(10000), top = g.YToPix(1), bottom = g.YToPix(Module1.DecibelToAmplitude(-60));
@@ -171,7 +171,8 @@ namespace QuateLio.Tests
 		[Fact]
 		public void TheBitmapIsSavedInTheFormatOfTheEnding()
 		{
-			using (Graph g = new Graph(NewPanel(), 0, 1, 0, 1))
+			using (TestPanel panel = NewPanel())
+			using (Graph g = new Graph(panel, 0, 1, 0, 1))
 			{
 				g.ClearBitmap();
 				string name = Path.GetTempFileName();
@@ -193,7 +194,8 @@ namespace QuateLio.Tests
 		{
 			// two taps of 0.5: the amplitude is |cos(pi f / fs)|, -3.01 dB at fs/4, -6.02 dB at fs/3
 			Container c = Measure(0.5, 0.5);
-			using (TestFreqGraph g = new TestFreqGraph(new ControlFrequencyGraph()))
+			using (ControlFrequencyGraph control = new ControlFrequencyGraph())
+			using (TestFreqGraph g = new TestFreqGraph(control))
 			{
 				g.AssignMeasurements(c);
 				g.fPlotPhase = false;
@@ -233,7 +235,8 @@ namespace QuateLio.Tests
 		{
 			Container c = Measure(0.5);
 			Measurement* m = c.presenters[0].measPtr;
-			using (TestImpulseGraph g = new TestImpulseGraph(new ControlImpulseGraph()))
+			using (ControlImpulseGraph control = new ControlImpulseGraph())
+			using (TestImpulseGraph g = new TestImpulseGraph(control))
 			{
 				g.AssignMeasurements(c);
 				g.AutoZoom(true);
@@ -271,7 +274,8 @@ namespace QuateLio.Tests
 			for (int i = 0; i < taps.Length; i++)
 				taps[i] = Math.Exp(-i / 100.0);
 			Container c = Measure(taps);
-			using (TestImpulseGraph g = new TestImpulseGraph(new ControlImpulseGraph()))
+			using (ControlImpulseGraph control = new ControlImpulseGraph())
+			using (TestImpulseGraph g = new TestImpulseGraph(control))
 			{
 				g.AssignMeasurements(c);
 				g.SetPlotRange(-100, 900, -1, 1);

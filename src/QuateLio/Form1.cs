@@ -57,6 +57,14 @@ namespace ELREVIK.QuateLio
 
 			this.menu.Dock = DockStyle.Top;
 
+			// The pages get their size before the pages' controls are docked in, so the anchored
+			// graphs keep their margins.
+			this.mainTabControl.Location = new Point(0, 23);
+			this.mainTabControl.Size = new Size(800, 525);
+			this.measPage.Size = new Size(792, 499);
+			this.devPage.Size = new Size(792, 499);
+			this.analysisPage.Size = new Size(792, 499);
+
 			this.meas.Dock = DockStyle.Fill;
 			this.measPage.Controls.Add(this.meas);
 			this.measPage.Text = "Measurements";
@@ -64,7 +72,7 @@ namespace ELREVIK.QuateLio
 
 			this.dev.Dock = DockStyle.Fill;
 			this.devPage.Controls.Add(this.dev);
-			this.devPage.Text = "Device & Signal";
+			this.devPage.Text = "Device && Signal";
 			this.devPage.UseVisualStyleBackColor = true;
 
 			this.analysis.Dock = DockStyle.Fill;
@@ -72,15 +80,18 @@ namespace ELREVIK.QuateLio
 			this.analysisPage.Text = "Data analysis";
 			this.analysisPage.UseVisualStyleBackColor = true;
 
-			this.mainTabControl.Controls.Add(this.measPage);
-			this.mainTabControl.Controls.Add(this.devPage);
-			this.mainTabControl.Controls.Add(this.analysisPage);
+			this.mainTabControl.TabPages.Add(this.measPage);
+			this.mainTabControl.TabPages.Add(this.devPage);
+			this.mainTabControl.TabPages.Add(this.analysisPage);
 			this.mainTabControl.Dock = DockStyle.Fill;
 			this.mainTabControl.SelectedIndex = 0;
 
 			this.toolStripStatusLabel1.Text = "Ready";
 			this.statusStrip.Items.Add(this.toolStripStatusLabel1);
 
+			// 8 points are the 11 pixels of the usual 8.25 points, and leave room for the text of the
+			// 20 and 21 pixel high buttons where the font has a taller line
+			this.Font = new Font(this.Font.FontFamily, 8F);
 			this.AllowDrop = true;
 			this.KeyPreview = true;
 			this.ClientSize = new Size(800, 570);

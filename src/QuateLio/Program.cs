@@ -11,9 +11,6 @@ namespace ELREVIK.QuateLio
 		[STAThread]
 		static void Main()
 		{
-			Application.EnableVisualStyles();
-			Application.SetCompatibleTextRenderingDefault(false);
-
 			MainCtrl mainCtrl = new MainCtrl();
 			mainCtrl.Initialize();
 			Application.Run(MainCtrl.mainForm);

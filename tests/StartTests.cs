@@ -1,0 +1,68 @@
+using System;
+using System.IO;
+using System.Reflection;
+using System.Windows.Forms;
+using ELREVIK.QuateLio;
+using ELREVIK.QuateLio.Conf;
+using Xunit;
+
+namespace QuateLio.Tests
+{
+	[Collection("Options")]
+	public class StartTests
+	{
+		// Enter in a text box of the Options menu, as the user commits a value
+		static void Type(ToolStripTextBox box, string text)
+		{
+			box.Text = text;
+			typeof(Control).GetMethod("OnKeyDown", BindingFlags.NonPublic | BindingFlags.Instance)
+				.Invoke(box.TextBox, new object[] { new KeyEventArgs(Keys.Enter) });
+		}
+
+		static MainCtrl Start()
+		{
+			MainCtrl mainCtrl = new MainCtrl();
+			mainCtrl.Initialize();
+			MainCtrl.mainForm.Show();
+			Application.DoEvents();
+			return mainCtrl;
+		}
+
+		[Fact]
+		public void TheMenuReachesItsHandlersAndTheOptionsSurviveARestart()
+		{
+			Options.Reset();
+			MainCtrl mainCtrl = Start();
+			ControlMenu menu = MainCtrl.mainForm.menu;
+			Assert.Equal(3, MainCtrl.mainForm.mainTabControl.TabPages.Count);
+
+			Type(menu.plotFreqMax, "18000");
+			Assert.Equal(18000, Options.Field.Plot.PlotFreqMax);
+			Assert.Equal(18000, mainCtrl.freqGraph.GetXMax(), 6);
+
+			// bad text keeps the last good value
+			Type(menu.plotFreqMax, "abc");
+			Assert.Equal("18000", menu.plotFreqMax.Text);
+
+			menu.resetSettingsMenuItem.PerformClick();
+			Assert.Equal("22000", menu.plotFreqMax.Text);
+			Assert.Equal(22000, mainCtrl.freqGraph.GetXMax(), 6);
+
+			Type(menu.plotAmpDBMin, "-55");
+			menu.impulseAsTimeMenuItem.PerformClick();
+			mainCtrl.SaveOptionsOnExit();
+			MainCtrl.mainForm.Close();
+			mainCtrl.Dispose();
+
+			// a new start reads the auto-saved options
+			Options.Reset();
+			Assert.True(Options.LoadData(Options.AutoSavedFile(), false));
+			mainCtrl = Start();
+			Assert.Equal("-55", MainCtrl.mainForm.menu.plotAmpDBMin.Text);
+			Assert.True(MainCtrl.mainForm.menu.impulseAsTimeMenuItem.Checked);
+			MainCtrl.mainForm.Close();
+			mainCtrl.Dispose();
+			File.Delete(Options.AutoSavedFile());
+		}
+	}
+}

@@ -139,6 +139,9 @@ namespace ELREVIK.QuateLio
 			// ---------------
 			// Manipulation menu
 			// ---------------
+			menu.manipulateMatchAB.Click += new EventHandler(Action_MatchAToB);
+			menu.manipulateAbcStitch.Click += new EventHandler(Action_AbcStitch);
+			menu.manipulateAbcMicCal.Click += new EventHandler(Action_AbcCalib);
 			menu.qboxSlotC.Click += new EventHandler(Action_QBox);
 
 			// ---------------

@@ -236,6 +236,8 @@ internal unsafe partial class Module1
 		Fft(re, im, N, true);
 		CopyCircular(re, N, -N / 16, im, N);
 		Measurement_SetImpulse(m, im, N, N / 16, samplerate);
+		// time zero is where the spectrum puts it, so there is no delay
+		m->delay = 0;
 		NativeFree(re);
 		NativeFree(im);
 	}

@@ -50,6 +50,8 @@ namespace QuateLio.Tests
 
 			Type(menu.plotAmpDBMin, "-55");
 			menu.impulseAsTimeMenuItem.PerformClick();
+			// a setting that older files get reset, so it survives only if this version is read back
+			MainCtrl.mainForm.analysis.extendToNyquistCheckBox.Checked = true;
 			mainCtrl.SaveOptionsOnExit();
 			MainCtrl.mainForm.Close();
 			mainCtrl.Dispose();
@@ -60,6 +62,7 @@ namespace QuateLio.Tests
 			mainCtrl = Start();
 			Assert.Equal("-55", MainCtrl.mainForm.menu.plotAmpDBMin.Text);
 			Assert.True(MainCtrl.mainForm.menu.impulseAsTimeMenuItem.Checked);
+			Assert.True(MainCtrl.mainForm.analysis.extendToNyquistCheckBox.Checked);
 			MainCtrl.mainForm.Close();
 			mainCtrl.Dispose();
 			File.Delete(Options.AutoSavedFile());

@@ -5,7 +5,7 @@ using System.Threading;
 // STAND-IN for the sound device: no machine here has one.
 // Every audio API of the API box has one "Loopback" input and one
 // output device of four channels, joined as by a loopback cable: what
-// is played on the selected output channels comes back on the same
+// is played on the selected output channels comes back on the selected
 // input channel after the stream latency. The duplex stream is opened
 // at the chosen rate and kept or stopped; while it runs, the peak
 // levels go to Module1.OnStreamStatus every 100 ms.
@@ -94,7 +94,8 @@ namespace ELREVIK.PAudioII
 		// ********************************
 		// Plays n samples on the channels of outMask (bit i = channel i+1) and
 		// returns the recording of channel inChannel (0..3): n + extra samples,
-		// the played block after the latency, negated when fInvert.
+		// the played block after the latency, negated when fInvert; silence
+		// when no output channel plays.
 		// null when the stream is not open.
 		// ********************************
 		public static double* PlayRecord(double* data, int n, int outMask, int inChannel, bool fInvert, int extra, out int recLength)
@@ -108,7 +109,7 @@ namespace ELREVIK.PAudioII
 			double peakOut = 0;
 			for (int i = 0; i < n; i++)
 				peakOut = Math.Max(peakOut, Math.Abs(data[i]));
-			if ((outMask & (1 << inChannel)) != 0)
+			if ((outMask & ((1 << Channels) - 1)) != 0)
 			{
 				int latency = LatencySamples;
 				double sign = fInvert ? -1.0 : 1.0;

@@ -78,13 +78,7 @@ internal unsafe partial class Module1
 					im[k] = -x * x * ii;
 				}
 			}
-			for (int k = 1; k < N / 2; k++)
-			{
-				h[N - k] = h[k];
-				im[N - k] = -im[k];
-			}
-			im[0] = im[N / 2] = 0.0;
-			Fft(h, im, N, true);
+			InverseRealFft(h, im, N);
 			NativeFree(im);
 		}
 

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Globalization;
 using System.IO;
 using ELREVIK.Measure;
@@ -38,16 +39,12 @@ internal unsafe partial class Module1
 		int n = 0;
 		foreach (string line in lines)
 		{
-			string[] parts = line.Split(new char[] { ' ', '\t', ';', ',' }, StringSplitOptions.RemoveEmptyEntries);
-			double f, dB, phase = 0;
-			if (parts.Length < 2
-				|| !double.TryParse(parts[0], NumberStyles.Float, CultureInfo.InvariantCulture, out f)
-				|| !double.TryParse(parts[1], NumberStyles.Float, CultureInfo.InvariantCulture, out dB)
-				|| (parts.Length > 2 && !double.TryParse(parts[2], NumberStyles.Float, CultureInfo.InvariantCulture, out phase)))
+			List<double> v = ParseNumberLine(line, 2);
+			if (v == null || v.Count < 2)
 				continue;
-			values[3 * n] = f;
-			values[3 * n + 1] = dB;
-			values[3 * n + 2] = phase;
+			values[3 * n] = v[0];
+			values[3 * n + 1] = v[1];
+			values[3 * n + 2] = (v.Count > 2) ? v[2] : 0;
 			n++;
 		}
 		if (n == 0)
@@ -83,8 +80,7 @@ internal unsafe partial class Module1
 		double delay = r->zero - start;
 		double* re = NewDoubles(n);
 		double* im = NewDoubles(n);
-		for (int i = 0; i < n; i++)
-			re[i] = r->correlation[((start + i) % N + N) % N];
+		CopyCircular(r->correlation, N, start, re, n);
 		Fft(re, im, n, false);
 		Calibrator_Alloc(c, n / 2 + 1);
 		for (int k = 0; k <= n / 2; k++)
@@ -96,12 +92,6 @@ internal unsafe partial class Module1
 		UnwrapDegrees(c->phase, c->n);
 		NativeFree(re);
 		NativeFree(im);
-	}
-
-	static void UnwrapDegrees(double* phase, int n)
-	{
-		for (int i = 1; i < n; i++)
-			phase[i] -= 360.0 * Math.Round((phase[i] - phase[i - 1]) / 360.0);
 	}
 
 	// ********************************

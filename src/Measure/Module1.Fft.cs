@@ -61,6 +61,22 @@ internal unsafe partial class Module1
 	}
 
 	// ********************************
+	// The inverse transform of a real signal from its bins 0..N/2 in re
+	// and im; the upper bins are filled as their mirror. The signal ends
+	// up in re.
+	// ********************************
+	internal static void InverseRealFft(double* re, double* im, int N)
+	{
+		im[0] = im[N / 2] = 0;
+		for (int k = 1; k < N / 2; k++)
+		{
+			re[N - k] = re[k];
+			im[N - k] = -im[k];
+		}
+		Fft(re, im, N, true);
+	}
+
+	// ********************************
 	// The smallest power of two exponent m with 2^m >= n
 	// ********************************
 	internal static int Log2Ceiling(int n)

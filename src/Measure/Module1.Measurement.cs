@@ -175,7 +175,8 @@ internal unsafe partial class Module1
 		int N = 1 << Math.Max(12, Math.Min(17, Log2Ceiling((int)Math.Ceiling(samplerate / minStep))));
 		double* ph = NewDoubles(n);
 		for (int i = 0; phase != null && i < n; i++)
-			ph[i] = (i == 0) ? phase[0] : ph[i - 1] + WrapDegrees(phase[i] - phase[i - 1]);
+			ph[i] = phase[i];
+		UnwrapDegrees(ph, n);
 
 		double* re = NewDoubles(N);
 		double* im = NewDoubles(N);
@@ -204,6 +205,13 @@ internal unsafe partial class Module1
 		return d - 360.0 * Math.Round(d / 360.0);
 	}
 
+	// a phase in degrees without its jumps of 360
+	static void UnwrapDegrees(double* phase, int n)
+	{
+		for (int i = 1; i < n; i++)
+			phase[i] -= 360.0 * Math.Round((phase[i] - phase[i - 1]) / 360.0);
+	}
+
 	// ********************************
 	// A new response from a complex spectrum of nBins bins 0..samplerate/2
 	// (an FFT of 2*(nBins-1) points)
@@ -227,13 +235,7 @@ internal unsafe partial class Module1
 	// ********************************
 	static void Measurement_SetBins(Measurement* m, double* re, double* im, int N, int samplerate)
 	{
-		im[0] = im[N / 2] = 0;
-		for (int k = 1; k < N / 2; k++)
-		{
-			re[N - k] = re[k];
-			im[N - k] = -im[k];
-		}
-		Fft(re, im, N, true);
+		InverseRealFft(re, im, N);
 		CopyCircular(re, N, -N / 16, im, N);
 		Measurement_SetImpulse(m, im, N, N / 16, samplerate);
 		// time zero is where the spectrum puts it, so there is no delay
@@ -408,10 +410,13 @@ internal unsafe partial class Module1
 	internal static double Measurement_GetFreqStep(Measurement* m) { Measurement_Update(m); return m->freqStep; }
 	internal static double* Measurement_GetAmplitude(Measurement* m) { Measurement_Update(m); return m->amp; }
 	internal static double* Measurement_GetPhase(Measurement* m) { Measurement_Update(m); return m->phase; }
-	// null when the measurement has no harmonics
+	// null when the measurement has no harmonics, or which names none of the curves (the
+	// distortion combo without a selection)
 	internal static double* Measurement_GetHD(Measurement* m, PlotHD which)
 	{
 		Measurement_Update(m);
+		if (which < PlotHD.THD || which > PlotHD.highest)
+			return null;
 		return (m->hd == null) ? null : m->hd + (int)which * m->nBins;
 	}
 	// the impulse as the graphs show it: invert, dB offset and correction factor applied

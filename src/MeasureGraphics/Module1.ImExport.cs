@@ -248,8 +248,8 @@ internal unsafe partial class Module1
 	}
 
 	// ********************************
-	// The information header: the comment and info lines of each
-	// measurement and the column titles, each behind the comment string
+	// The information header: the info lines of each measurement (its
+	// comment included) and the column titles, each behind the comment string
 	// ********************************
 	static void WriteHeader(TextWriter w, ImExportOptions o, Measurement*[] ms, string title, string columns)
 	{
@@ -257,7 +257,7 @@ internal unsafe partial class Module1
 		w.WriteLine(c + " " + title + ", exported " + DateTime.Now.ToString("yyyy-MM-dd HH:mm", CultureInfo.InvariantCulture));
 		foreach (Measurement* m in ms)
 		{
-			foreach (string line in (Measurement_GetComment(m) + "\n" + Measurement_GetInfo(m)).Split('\n'))
+			foreach (string line in Measurement_GetInfo(m).Split('\n'))
 				if (line.Trim().Length > 0)
 					w.WriteLine(c + " " + line.TrimEnd('\r'));
 		}
@@ -324,11 +324,9 @@ internal unsafe partial class Module1
 		double* p = Measurement_GetPhase(m);
 		double[] u = new double[nBins];
 		for (int k = 0; k < nBins; k++)
-		{
 			u[k] = p[k];
-			if (k > 0)
-				u[k] -= 360.0 * Math.Round((p[k] - u[k - 1]) / 360.0);
-		}
+		fixed (double* pu = u)
+			UnwrapDegrees(pu, nBins);
 		return u;
 	}
 

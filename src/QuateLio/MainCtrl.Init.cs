@@ -61,6 +61,7 @@ namespace ELREVIK.QuateLio
 				p.AssignMeasurementForm(slotForms[i]);
 				p.SetColorCtrl(colorCtrls[i]);
 				p.AssignImpulseGraph(impulseGraph);
+				p.OptionsShowTimeStartLocked();
 				pImExport.AddControlPresenter(p);
 				slotForms[i].measureButton.Click += new EventHandler(Action_MeasStart);
 				slotForms[i].plotCheckBox.Click += new EventHandler(Action_PlotSettingsChanged);
@@ -152,6 +153,9 @@ namespace ELREVIK.QuateLio
 			meas.plotPhaseCheckBox.Click += new EventHandler(Action_PlotOptionsChanged);
 			meas.plotHdCheckBox.Click += new EventHandler(Action_PlotOptionsChanged);
 			meas.plotHdComboBox.SelectedIndexChanged += new EventHandler(Action_PlotOptionsChanged);
+			// The distortion combo starts at THD, so the graph draws the curve the combo shows
+			meas.plotHdComboBox.SelectedIndex = (int)PlotHD.THD;
+			freqGraph.plotHD = PlotHD.THD;
 			meas.freqWindowHighpassCheckBox.Click += new EventHandler(Action_FreqWindowEnabled);
 			meas.freqWindowLowpassCheckBox.Click += new EventHandler(Action_FreqWindowEnabled);
 			meas.freqWindowHighpassUpDown.ValueChanged += new EventHandler(Action_FreqWindowChanged);

@@ -3,6 +3,7 @@ namespace ELREVIK.QuateLio
 	using System;
 	using System.Windows.Forms;
 	using ELREVIK.Measure;
+	using ELREVIK.MeasureGraphics;
 
 	unsafe partial class MainCtrl
 	{
@@ -46,9 +47,21 @@ namespace ELREVIK.QuateLio
 			Module1.qboxSimulate(container.presenter[2].measPtr,
 								Decimal.ToDouble(formQBox.qtcUpDown.Value),
 								Decimal.ToDouble(formQBox.fbUpDown.Value), samplerate);
+			UpdateSlotInfos();
 
 			impulseGraph.UpdatePlotArea();
 			freqGraph.UpdatePlotArea();
+		}
+
+
+		// **********************************
+		// The slots show the names and info of measurements changed here
+		// **********************************
+		void
+		UpdateSlotInfos()
+		{
+			foreach(ControlMeasPresenterPresenter p in container.formpresenter)
+				p.UpdateInfo();
 		}
 
 
@@ -104,8 +117,14 @@ namespace ELREVIK.QuateLio
 
 				formAbcCalib.updateButton.Click += Action_AbcCalibRefChanged;
 				formAbcCalib.resetButton.Click += Action_AbcCalibReset;
+				AbcCalibShowOptions();
 			}
-			AbcCalibShowOptions();
+			else
+			{
+				// The form only hides when closed and keeps what was entered; the notes may
+				// have changed since
+				Action_AbcCalibRefChanged(formAbcCalib, EventArgs.Empty);
+			}
 			formAbcCalib.Show();
 		}
 

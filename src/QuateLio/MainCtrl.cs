@@ -1230,6 +1230,7 @@ namespace ELREVIK.QuateLio
 			Module1.stitchABC(p0.measPtr, p1.measPtr, p2.measPtr,
 										fCenter,
 										nLengthOct, fMatchPhase);
+			UpdateSlotInfos();
 
 			// Which as an update of the plot
 			impulseGraph.UpdatePlotArea();
@@ -1297,6 +1298,7 @@ namespace ELREVIK.QuateLio
 
 			// Perform adjustment
 			Module1.matchAToB(p0.measPtr, p1.measPtr, fCenter, dLengthOct, fMatchPhase);
+			UpdateSlotInfos();
 
 			// Which as an update of the plot
 			freqGraph.UpdatePlotArea();
@@ -1361,6 +1363,7 @@ namespace ELREVIK.QuateLio
 			// undoes any earlier stitching correction on slot A.
 			Module1.setCorrectionFactor((MeasurementCore*) measA, 1.0);
 			Module1.setCorrectionOffset((MeasurementCore*) measA, 0.0);
+			UpdateSlotInfos();
 
 			// Update Graphs
 			impulseGraph.UpdatePlotArea();

@@ -31,6 +31,8 @@ namespace QuateLio.Tests
 		[Fact]
 		public void TheMenuReachesItsHandlersAndTheOptionsSurviveARestart()
 		{
+			// the user's own auto-saved options come back after the test
+			string saved = File.Exists(Options.AutoSavedFile()) ? File.ReadAllText(Options.AutoSavedFile()) : null;
 			Options.Reset();
 			MainCtrl mainCtrl = Start();
 			ControlMenu menu = MainCtrl.mainForm.menu;
@@ -66,6 +68,8 @@ namespace QuateLio.Tests
 			MainCtrl.mainForm.Close();
 			mainCtrl.Dispose();
 			File.Delete(Options.AutoSavedFile());
+			if (saved != null)
+				File.WriteAllText(Options.AutoSavedFile(), saved);
 		}
 	}
 }

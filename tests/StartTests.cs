@@ -2,6 +2,7 @@ using System;
 using System.IO;
 using System.Reflection;
 using System.Windows.Forms;
+using ELREVIK.MeasureGraphics;
 using ELREVIK.QuateLio;
 using ELREVIK.QuateLio.Conf;
 using Xunit;
@@ -11,12 +12,13 @@ namespace QuateLio.Tests
 	[Collection("Options")]
 	public class StartTests
 	{
-		// Enter in a text box of the Options menu, as the user commits a value
-		static void Type(ToolStripTextBox box, string text)
+		// Return in a text box of the Options menu, or a click elsewhere: under Mono the box gets
+		// only the Enter KeyUp, or only LostFocus
+		static void Type(ToolStripTextBox box, string text, bool fLeave = false)
 		{
 			box.Text = text;
-			typeof(Control).GetMethod("OnKeyDown", BindingFlags.NonPublic | BindingFlags.Instance)
-				.Invoke(box.TextBox, new object[] { new KeyEventArgs(Keys.Enter) });
+			typeof(Control).GetMethod(fLeave ? "OnLostFocus" : "OnKeyUp", BindingFlags.NonPublic | BindingFlags.Instance)
+				.Invoke(box.TextBox, new object[] { fLeave ? EventArgs.Empty : new KeyEventArgs(Keys.Enter) });
 		}
 
 		static MainCtrl Start()
@@ -43,7 +45,7 @@ namespace QuateLio.Tests
 			Assert.Equal(18000, mainCtrl.freqGraph.GetXMax(), 6);
 
 			// bad text keeps the last good value
-			Type(menu.plotFreqMax, "abc");
+			Type(menu.plotFreqMax, "abc", true);
 			Assert.Equal("18000", menu.plotFreqMax.Text);
 
 			menu.resetSettingsMenuItem.PerformClick();
@@ -52,6 +54,10 @@ namespace QuateLio.Tests
 
 			Type(menu.plotAmpDBMin, "-55");
 			menu.impulseAsTimeMenuItem.PerformClick();
+			// another option keeps the chosen impulse mode
+			menu.optionsImpulseShowHD.PerformClick();
+			Assert.True(menu.impulseAsTimeMenuItem.Checked);
+			Assert.Equal(ImpulseGraphMode.eModeTime, mainCtrl.impulseGraph.GetMode());
 			// a setting that older files get reset, so it survives only if this version is read back
 			MainCtrl.mainForm.analysis.extendToNyquistCheckBox.Checked = true;
 			mainCtrl.SaveOptionsOnExit();

@@ -7,7 +7,8 @@ namespace ELREVIK.GuiHelper
 	/// <summary>
 	/// A number in a text box of the Options menu. What is typed is parsed when Enter is pressed or
 	/// the box is left; text that is no number is replaced by the last good value. SetValue only
-	/// shows a value and raises nothing.
+	/// shows a value and raises nothing. Under Mono a box in a drop-down menu gets only KeyUp for
+	/// Enter and only LostFocus when the user clicks elsewhere, so both are listened to as well.
 	/// </summary>
 	public class NumericTextBox
 	{
@@ -22,8 +23,10 @@ namespace ELREVIK.GuiHelper
 			textBox = textBoxIn;
 			value = 0;
 			Parse(textBox.Text, out value);
-			textBox.KeyDown += new KeyEventHandler(Action_KeyDown);
+			textBox.KeyDown += new KeyEventHandler(Action_KeyEnter);
+			textBox.KeyUp += new KeyEventHandler(Action_KeyEnter);
 			textBox.Leave += new EventHandler(Action_Leave);
+			textBox.LostFocus += new EventHandler(Action_Leave);
 		}
 
 		public void SetValue(double v)
@@ -68,7 +71,7 @@ namespace ELREVIK.GuiHelper
 			}
 		}
 
-		private void Action_KeyDown(object sender, KeyEventArgs e)
+		private void Action_KeyEnter(object sender, KeyEventArgs e)
 		{
 			if (e.KeyCode == Keys.Enter)
 			{

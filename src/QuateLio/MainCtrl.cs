@@ -935,6 +935,7 @@ namespace ELREVIK.QuateLio
 					mainForm.menu.impulseAsDistanceMenuItem.Checked = true;
 					impulseGraph.SetMode(ImpulseGraphMode.eModeDistance);
 				}
+				Conf.Options.Field.Plot.ImpulseGraphMode = (int) impulseGraph.GetMode();
 			}
 		}
 
@@ -1186,6 +1187,7 @@ namespace ELREVIK.QuateLio
 
 		private void Action_OptionsSave(object sender, EventArgs e)
 		{
+			SaveToOptions();
 			// Prompt the Dialog
 			Conf.Options.SaveAsDialog();
 		}

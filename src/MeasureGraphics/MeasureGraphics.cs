@@ -276,13 +276,15 @@ namespace ELREVIK.MeasureGraphics
 			bitmapGraphics.DrawImageUnscaled(base.bitmap,p1);
 			p2 = new Point(0,h+2);
 			bitmapGraphics.DrawImageUnscaled(this.impulseGraphFriend.bitmap,p2);
-			// The clipboard gets the image before the bitmap is disposed below.
+			// The clipboard keeps the bitmap and converts it only when it is pasted, so the
+			// bitmap is not disposed here.
 			Clipboard.SetImage(bitmap);
 					
 			if (bitmapGraphics!=null)
 				bitmapGraphics.Dispose();
-			if (bitmap != null)
-				bitmap.Dispose();
+			// the legends were for the image only
+			if (showlegends)
+				UpdatePlotArea();
 		}
 		
 		private void Initialize()

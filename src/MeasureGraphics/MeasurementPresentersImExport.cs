@@ -91,6 +91,8 @@ namespace ELREVIK.MeasureGraphics
 
         // to ensure that the infotext is actually updated
         cmp.InvokeUpdatePlotAndWait();
+        // and that an open options window shows the imported measurement
+        cmp.UpdateInfo();
       }
     }
 

@@ -244,6 +244,9 @@ namespace ELREVIK.QuateLio
             SaveToOptions();
             ControlDataAnalysis cda = mainForm.analysis;
             bool fMeasured = MeasureResponse(m, cda.timeZeroDetectCheckBox.Checked, cda.timeZeroLockCheckBox.Checked);
+            // a kept stream that the measurement opened runs on, as after "Start stream"
+            if (LoopbackDevice.IsOpen)
+                mainForm.dev.deviceRestartStreamButton.Text = "Restart stream";
             ShowSignal();
             if (fMeasured)
             {

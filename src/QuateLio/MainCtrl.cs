@@ -989,6 +989,10 @@ namespace ELREVIK.QuateLio
 					impulseGraph.PrintLegends();
 				impulseGraph.SaveBitmapDialog();
 			}
+
+			// The legends were drawn into the graphs for the image only
+			freqGraph.UpdatePlotArea();
+			impulseGraph.UpdatePlotArea();
 		}
 
 
@@ -1035,6 +1039,8 @@ namespace ELREVIK.QuateLio
 		{
 			if(fReactOnGuiChanges)
 			{
+				// a dragged window edge changes the gate in the slots' info
+				UpdateSlotInfos();
 				impulseGraph.UpdatePlotArea();
 				freqGraph.UpdatePlotArea();
 			}

@@ -186,7 +186,8 @@ namespace ELREVIK.MeasureGraphics
         }
         // Action Methods
         protected void Action_OptionsUpdateOptionsForm(Object sender, EventArgs e) {
-            UpdateOptionsForm();
+            // a dragged window edge changes the gate in the info line as well
+            UpdateInfo();
         }
 
         protected void Action_OptionsButtonClick(Object sender, EventArgs e) {

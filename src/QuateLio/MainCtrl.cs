@@ -1039,8 +1039,6 @@ namespace ELREVIK.QuateLio
 		{
 			if(fReactOnGuiChanges)
 			{
-				// a dragged window edge changes the gate in the slots' info
-				UpdateSlotInfos();
 				impulseGraph.UpdatePlotArea();
 				freqGraph.UpdatePlotArea();
 			}

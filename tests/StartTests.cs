@@ -2,6 +2,7 @@ using System;
 using System.IO;
 using System.Reflection;
 using System.Windows.Forms;
+using ELREVIK.Measure;
 using ELREVIK.MeasureGraphics;
 using ELREVIK.QuateLio;
 using ELREVIK.QuateLio.Conf;
@@ -76,6 +77,83 @@ namespace QuateLio.Tests
 			File.Delete(Options.AutoSavedFile());
 			if (saved != null)
 				File.WriteAllText(Options.AutoSavedFile(), saved);
+		}
+
+		// a flat response of the given level with phase 0, gating off
+		static unsafe void Flat(Measurement* m, double dB)
+		{
+			double[] h = new double[1024];
+			h[0] = 1.0;
+			fixed (double* p = h)
+				Module1.Measurement_SetImpulse(m, p, h.Length, 0.0, 48000);
+			ListMeasurementPresenter.S_SetDBOffset(&m->core, dB);
+		}
+
+		static unsafe void AssertFlat(Measurement* m, double dB)
+		{
+			int k = (int)Math.Round(1000.0 / Module1.Measurement_GetFreqStep(m));
+			Assert.Equal(dB, 20.0 * Math.Log10(Module1.Measurement_GetAmplitude(m)[k]), 1);
+			Assert.Equal(0.0, Module1.Measurement_GetPhase(m)[k], 1);
+		}
+
+		[Fact]
+		public unsafe void TheArithmeticItemsWriteCAndTheInversionB()
+		{
+			MainCtrl mainCtrl = Start();
+			ControlMenu menu = MainCtrl.mainForm.menu;
+			Measurement* a = mainCtrl.container.presenter[0].measPtr, b = mainCtrl.container.presenter[1].measPtr;
+			Measurement* c = mainCtrl.container.presenter[2].measPtr;
+			// A's level is its dB offset: the items take the responses as they are shown
+			Flat(a, -6.0206);
+			Flat(b, -12.0412);
+
+			menu.manipulateMeasDiffMenuItem.PerformClick();
+			AssertFlat(c, -12.04);
+			Assert.Equal("A - B", MainCtrl.mainForm.meas.mC.listComboBox.Items[2]);
+			menu.manipulateMeasSumMenuItem.PerformClick();
+			AssertFlat(c, -2.5);
+			menu.manipulateMeasProductMenuItem.PerformClick();
+			AssertFlat(c, -18.06);
+			menu.manipulateMeasDivMenuItem.PerformClick();
+			AssertFlat(c, 6.02);
+			menu.manipulateMeasInvert.PerformClick();
+			AssertFlat(b, 6.02);
+
+			// with B empty, C stays
+			Module1.Measurement_Clear(b);
+			menu.manipulateMeasDiffMenuItem.PerformClick();
+			AssertFlat(c, 6.02);
+			MainCtrl.mainForm.Close();
+			mainCtrl.Dispose();
+		}
+
+		[Fact]
+		public unsafe void TheCopiesOfAAreBsOwnAndTheTimeWindowFollowsA()
+		{
+			MainCtrl mainCtrl = Start();
+			ControlMenu menu = MainCtrl.mainForm.menu;
+			Measurement* a = mainCtrl.container.presenter[0].measPtr, b = mainCtrl.container.presenter[1].measPtr;
+			Measurement* c = mainCtrl.container.presenter[2].measPtr;
+			Flat(a, -6.0206);
+			Module1.Measurement_SetName(a, "Woofer");
+			Flat(c, 0.0);
+
+			menu.manipulateCopyAToBMenuItem.PerformClick();
+			ListMeasurementPresenter.S_SetDBOffset(&a->core, 0.0);
+			a->impulse[0] = 2.0;
+			AssertFlat(b, -6.02);
+			Assert.Equal("Woofer", Module1.Measurement_GetName(b));
+
+			ListMeasurementPresenter.S_SetImpulseWindowAuto(&a->core, true);
+			ListMeasurementPresenter.S_SetImpulseWindowStart(&a->core, -22, true);
+			ListMeasurementPresenter.S_SetImpulseWindowEndManual(&a->core, 500);
+			menu.manipulateWindowAToBMenuItem.PerformClick();
+			Assert.Equal("Gate -22..500, -6.0 dB", MainCtrl.mainForm.meas.mB.info2Label.Text);
+			Assert.Equal("Raw", MainCtrl.mainForm.meas.mC.info2Label.Text);
+			menu.manipulateWindowAToBAndCMenuItem.PerformClick();
+			Assert.Equal("Gate -22..500", MainCtrl.mainForm.meas.mC.info2Label.Text);
+			MainCtrl.mainForm.Close();
+			mainCtrl.Dispose();
 		}
 	}
 }

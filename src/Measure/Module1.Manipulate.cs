@@ -2,8 +2,8 @@ using System;
 using ELREVIK.Measure;
 
 // ********************************************************
-// Match A to B, stitching C = A -> B and the closed-box
-// (QBox) simulation
+// Match A to B, stitching C = A -> B, the arithmetic of A and B,
+// the copies of A and the closed-box (QBox) simulation
 // ********************************************************
 internal unsafe partial class Module1
 {
@@ -78,11 +78,8 @@ internal unsafe partial class Module1
 			return;
 		matchAToB(a, b, fCenter, nLengthOct, fMatchPhase);
 
-		int n = Measurement_GetBins(a);
-		double step = Measurement_GetFreqStep(a);
-		double[] f = new double[n];
-		for (int k = 0; k < n; k++)
-			f[k] = k * step;
+		double[] f = BinFrequencies(a);
+		int n = f.Length;
 		double[] dBA, phA, dBB, phB;
 		SampleResponse(a, f, out dBA, out phA);
 		SampleResponse(b, f, out dBB, out phB);
@@ -108,6 +105,86 @@ internal unsafe partial class Module1
 		Measurement_SetName(c, "Stitch A -> B");
 		NativeFree(re);
 		NativeFree(im);
+	}
+
+	// ********************************
+	// C = A op B for op '-', '+', '*' and '/', or C = 1 / A for op 'i' (B is
+	// not read), complex, of the responses as they are shown. C takes A's
+	// frequency grid and sample rate.
+	// ********************************
+	internal static void combineABC(Measurement* a, Measurement* b, Measurement* c, char op)
+	{
+		bool fInvert = op == 'i';
+		if (!Measurement_HasData(a) || !fInvert && !Measurement_HasData(b))
+			return;
+
+		double[] f = BinFrequencies(a);
+		int n = f.Length;
+		double[] dBA, phA, dBB, phB;
+		SampleResponse(a, f, out dBA, out phA);
+		SampleResponse(fInvert ? a : b, f, out dBB, out phB);
+
+		double* re = NewDoubles(n);
+		double* im = NewDoubles(n);
+		for (int k = 0; k < n; k++)
+		{
+			// 1 / A is the division of 1 by A
+			double ampA = fInvert ? 1.0 : DecibelToAmplitude(dBA[k]), pA = fInvert ? 0.0 : phA[k] * Math.PI / 180.0;
+			double ampB = DecibelToAmplitude(dBB[k]), pB = phB[k] * Math.PI / 180.0;
+			double ar = ampA * Math.Cos(pA), ai = ampA * Math.Sin(pA);
+			double br = ampB * Math.Cos(pB), bi = ampB * Math.Sin(pB);
+			switch (op)
+			{
+				case '-': re[k] = ar - br; im[k] = ai - bi; break;
+				case '+': re[k] = ar + br; im[k] = ai + bi; break;
+				case '*': re[k] = ar * br - ai * bi; im[k] = ar * bi + ai * br; break;
+				default:
+					double d = br * br + bi * bi;
+					re[k] = (ar * br + ai * bi) / d;
+					im[k] = (ai * br - ar * bi) / d;
+					break;
+			}
+		}
+		Measurement_SetComplexSpectrum(c, re, im, n, Measurement_GetSamplerate(a));
+		Measurement_SetName(c, fInvert ? "1 / A" : "A " + op + " B");
+		NativeFree(re);
+		NativeFree(im);
+	}
+
+	// ********************************
+	// B = a whole copy of A: data, name, comment and settings, in buffers of
+	// its own, so that no later change of A touches B
+	// ********************************
+	internal static void copyAToB(Measurement* a, Measurement* b)
+	{
+		if (!Measurement_HasData(a))
+			return;
+		Measurement_Free(b);
+		*b = *a;
+		b->name.data = b->comment.data = null;
+		Measurement_SetName(b, Measurement_GetName(a));
+		Measurement_SetComment(b, Measurement_GetComment(a));
+		b->impulse = CopyDoubles(a->impulse, a->length);
+		b->harmonics = a->harmonics == null ? null : CopyDoubles(a->harmonics, a->hdCount * a->hdLength);
+		b->noise = a->noise == null ? null : CopyDoubles(a->noise, a->hdLength);
+		b->preTops = a->preTops == null ? null : CopyDoubles(a->preTops, a->hdCount);
+		// B's response is computed anew
+		b->amp = b->phase = b->hd = null;
+		b->nBins = 0;
+		b->core.fDirty = true;
+	}
+
+	// ********************************
+	// B takes A's gate: gating on or off, its start and end
+	// ********************************
+	internal static void copyWindowAToB(Measurement* a, Measurement* b)
+	{
+		if (!Measurement_HasData(a))
+			return;
+		b->core.fWindowAuto = a->core.fWindowAuto;
+		b->core.windowStart = a->core.windowStart;
+		b->core.windowEnd = a->core.windowEnd;
+		b->core.fDirty = true;
 	}
 
 	// ********************************
@@ -191,6 +268,17 @@ internal unsafe partial class Module1
 			sum2 += e * e;
 		}
 		return sum2 - sum * sum / f.Length;
+	}
+
+	// the frequencies of m's bins
+	static double[] BinFrequencies(Measurement* m)
+	{
+		int n = Measurement_GetBins(m);
+		double step = Measurement_GetFreqStep(m);
+		double[] f = new double[n];
+		for (int k = 0; k < n; k++)
+			f[k] = k * step;
+		return f;
 	}
 
 	// n log spaced frequencies f0..f1

@@ -143,6 +143,12 @@ namespace ELREVIK.QuateLio
 			menu.manipulateMatchAB.Click += new EventHandler(Action_MatchAToB);
 			menu.manipulateAbcStitch.Click += new EventHandler(Action_AbcStitch);
 			menu.manipulateAbcMicCal.Click += new EventHandler(Action_AbcCalib);
+			ToolStripMenuItem[] manipulateItems = { menu.manipulateMeasDiffMenuItem, menu.manipulateMeasSumMenuItem,
+				menu.manipulateMeasProductMenuItem, menu.manipulateMeasDivMenuItem, menu.manipulateMeasInvert,
+				menu.manipulateCopyAToBMenuItem, menu.manipulateCopyAToCMenuItem,
+				menu.manipulateWindowAToBMenuItem, menu.manipulateWindowAToBAndCMenuItem };
+			foreach(ToolStripMenuItem item in manipulateItems)
+				item.Click += new EventHandler(Action_Manipulate);
 			menu.qboxSlotC.Click += new EventHandler(Action_QBox);
 
 			// ---------------

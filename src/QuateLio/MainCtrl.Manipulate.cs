@@ -106,6 +106,42 @@ namespace ELREVIK.QuateLio
 
 
 		// **********************************
+		// Difference, sum, product and division into C, inversion into B, the
+		// copies of A and of A's time-window: the menu item says which
+		// **********************************
+		private void Action_Manipulate(object sender, EventArgs e)
+		{
+			ControlMenu menu = mainForm.menu;
+			Measurement* a = container.presenter[0].measPtr, b = container.presenter[1].measPtr, c = container.presenter[2].measPtr;
+
+			if(sender == menu.manipulateMeasDiffMenuItem)
+				Module1.combineABC(a, b, c, '-');
+			else if(sender == menu.manipulateMeasSumMenuItem)
+				Module1.combineABC(a, b, c, '+');
+			else if(sender == menu.manipulateMeasProductMenuItem)
+				Module1.combineABC(a, b, c, '*');
+			else if(sender == menu.manipulateMeasDivMenuItem)
+				Module1.combineABC(a, b, c, '/');
+			else if(sender == menu.manipulateMeasInvert)
+				Module1.combineABC(a, null, b, 'i');
+			else if(sender == menu.manipulateCopyAToBMenuItem)
+				Module1.copyAToB(a, b);
+			else if(sender == menu.manipulateCopyAToCMenuItem)
+				Module1.copyAToB(a, c);
+			else
+			{
+				Module1.copyWindowAToB(a, b);
+				if(sender == menu.manipulateWindowAToBAndCMenuItem)
+					Module1.copyWindowAToB(a, c);
+			}
+			UpdateSlotInfos();
+
+			impulseGraph.UpdatePlotArea();
+			freqGraph.UpdatePlotArea();
+		}
+
+
+		// **********************************
 		// Open the Mic. calibration form
 		// **********************************
 		private void Action_AbcCalib(object sender, EventArgs e)

@@ -24,6 +24,8 @@ namespace QuateLio.Tests
 
 		static MainCtrl Start()
 		{
+			// no update check contacts the net
+			Options.Field.Misc.CheckForUpdate = false;
 			MainCtrl mainCtrl = new MainCtrl();
 			mainCtrl.Initialize();
 			MainCtrl.mainForm.Show();

@@ -100,6 +100,7 @@ namespace ELREVIK.QuateLio
 			menu.openMenuItem.Click += new EventHandler(Action_OpenFile);
 			menu.openAppendMenuItem.Click += new EventHandler(Action_OpenAppendFile);
 			menu.clearMenuItem.Click += new EventHandler(Action_ClearMeasurements);
+			menu.saveMeasurementsFlac.Click += new EventHandler(Action_SaveMeasurements);
 			menu.saveMeasurementsWav.Click += new EventHandler(Action_SaveMeasurements);
 			menu.exportAllMeasurements.Click += new EventHandler(Action_MeasListExport);
 			menu.rearangeMenuItem.Click += new EventHandler(Action_Rearange);
@@ -136,6 +137,14 @@ namespace ELREVIK.QuateLio
 			menu.loadSettingsMenuItem.Click += new EventHandler(Action_ImExportOptionsRenewed);
 			menu.showToolTipsMenuItem.Click += new EventHandler(Action_ShowToolTips);
 			menu.checkforUpdateAtStart.Click += new EventHandler(Action_CheckForUpdateAtStartup);
+
+			// ---------------
+			// Help menu
+			// ---------------
+			menu.aboutMenuItem.Click += new EventHandler(Action_About);
+			menu.checkforUpdate.Click += new EventHandler(Action_CheckForUpdate);
+			menu.helpUserGuide.Click += new EventHandler(Action_Help);
+			menu.helpMenuItem.Click += new EventHandler(Action_Help);
 
 			// ---------------
 			// Manipulation menu
@@ -203,10 +212,33 @@ namespace ELREVIK.QuateLio
 		{
 			splashScreen.Close();
 			splashScreen.Dispose();
+			if(Conf.Options.Field.Misc.CheckForUpdate)
+				updater.CheckAtStartup();
 		}
 
 		// **********************************
-		// File > Save Measurements (wav-zip-archive)
+		// Help > About: the name and version as the splash screen shows them
+		// **********************************
+		private void Action_About(object sender, EventArgs e)
+		{
+			dialog.ShowInfoElrevik(versionText);
+		}
+
+		private void Action_CheckForUpdate(object sender, EventArgs e)
+		{
+			updater.CheckNow();
+		}
+
+		// **********************************
+		// Help > User Guide opens the guide and checks for an update, Help only opens it
+		// **********************************
+		private void Action_Help(object sender, EventArgs e)
+		{
+			updater.ShowUserGuide(sender == mainForm.menu.helpUserGuide);
+		}
+
+		// **********************************
+		// File > Save Measurements (wav-zip-archive) and Save Measurements (Ctrl+S)
 		// **********************************
 		private void Action_SaveMeasurements(object sender, EventArgs e)
 		{

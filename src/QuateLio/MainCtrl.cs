@@ -105,6 +105,11 @@ namespace ELREVIK.QuateLio
 		FormAbcCalib formAbcCalib;
 		FormQBox formQBox;
 
+		// ********
+		// The name and version that the splash screen and About show
+		// ********
+		string versionText;
+
 
 		// ********
 		// The audio interface object
@@ -124,6 +129,7 @@ namespace ELREVIK.QuateLio
 			versionString = versionString.Replace(", ", ".");
 			versionString = versionString + " (X64)";
 			splashScreen.versionLabel.Text = "QuateLio v" + versionString;
+			versionText = splashScreen.versionLabel.Text;
 			splashScreen.statusLabel.Text = "";
 			splashScreen.Show();
 			// Refresh paints the splash screen immediately, because the message loop is not

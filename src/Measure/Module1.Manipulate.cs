@@ -122,7 +122,13 @@ internal unsafe partial class Module1
 		int n = f.Length;
 		double[] dBA, phA, dBB, phB;
 		SampleResponse(a, f, out dBA, out phA);
-		SampleResponse(fInvert ? a : b, f, out dBB, out phB);
+		if (fInvert)
+		{
+			dBB = dBA;
+			phB = phA;
+		}
+		else
+			SampleResponse(b, f, out dBB, out phB);
 
 		double* re = NewDoubles(n);
 		double* im = NewDoubles(n);

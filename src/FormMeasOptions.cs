@@ -716,9 +716,9 @@ namespace ELREVIK
 
         private void FormMeasOptions_FormClosing(object sender, FormClosingEventArgs e)
         {
-            // Cancelling the close keeps this instance and its control values alive, so the owner
-            // can show it again.
-            e.Cancel = true;
+            // Cancelling the user's close keeps this instance and its control values alive, so the
+            // owner can show it again; an exit or a shutdown closes it.
+            e.Cancel = e.CloseReason == CloseReason.UserClosing;
             this.Hide();
         }
 

@@ -35,10 +35,11 @@ namespace ELREVIK
 				form.FormBorderStyle = FormBorderStyle.FixedToolWindow;
 				form.ShowInTaskbar = false;
 				form.Paint += Action_Paint;
-				// Closing only hides, so the window keeps its place
+				// The user's closing only hides, so the window keeps its place; an exit or a
+				// shutdown closes it
 				form.FormClosing += delegate(object sender, FormClosingEventArgs e)
 				{
-					e.Cancel = true;
+					e.Cancel = e.CloseReason == CloseReason.UserClosing;
 					Hide();
 				};
 				timer = new Timer();

@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using ELREVIK.Measure;
@@ -20,6 +21,14 @@ namespace QuateLio.Tests
 			box.Text = text;
 			typeof(Control).GetMethod(fLeave ? "OnLostFocus" : "OnKeyUp", BindingFlags.NonPublic | BindingFlags.Instance)
 				.Invoke(box.TextBox, new object[] { fLeave ? EventArgs.Empty : new KeyEventArgs(Keys.Enter) });
+		}
+
+		// whether the tool window cancels a close for that reason
+		static bool CloseCancelled(Form form, CloseReason reason)
+		{
+			FormClosingEventArgs e = new FormClosingEventArgs(reason, false);
+			typeof(Form).GetMethod("OnFormClosing", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { e });
+			return e.Cancel;
 		}
 
 		static MainCtrl Start()
@@ -74,6 +83,21 @@ namespace QuateLio.Tests
 			Assert.Equal("-55", MainCtrl.mainForm.menu.plotAmpDBMin.Text);
 			Assert.True(MainCtrl.mainForm.menu.impulseAsTimeMenuItem.Checked);
 			Assert.True(MainCtrl.mainForm.analysis.extendToNyquistCheckBox.Checked);
+
+			// the tool windows only hide when the user closes them, and let an exit or a shutdown close them
+			MainCtrl.mainForm.meas.mA.optionsButton.PerformClick();
+			menu = MainCtrl.mainForm.menu;
+			menu.manipulateMatchAB.PerformClick();
+			menu.manipulateAbcMicCal.PerformClick();
+			menu.qboxSlotC.PerformClick();
+			Form[] tools = Application.OpenForms.Cast<Form>().Where(f => f != MainCtrl.mainForm).ToArray();
+			Assert.Equal(4, tools.Length);
+			foreach (Form f in tools)
+			{
+				Assert.True(CloseCancelled(f, CloseReason.UserClosing));
+				Assert.False(f.Visible);
+				Assert.False(CloseCancelled(f, CloseReason.WindowsShutDown));
+			}
 			MainCtrl.mainForm.Close();
 			mainCtrl.Dispose();
 			File.Delete(Options.AutoSavedFile());

@@ -437,9 +437,9 @@ public class FormAbcCalib : Form{
    }
 
    private void FormAbcCalib_FormClosing(object sender, FormClosingEventArgs e){
-      // Cancelling the close keeps the form and its settings alive for the next showing; otherwise
-      // closing could dispose it.
-      e.Cancel = true;
+      // Cancelling the user's close keeps the form and its settings alive for the next showing;
+      // otherwise closing could dispose it. An exit or a shutdown closes it.
+      e.Cancel = e.CloseReason == CloseReason.UserClosing;
       this.Hide();
    }
 }   // end of class FormAbcCalib

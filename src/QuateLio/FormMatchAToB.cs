@@ -109,8 +109,9 @@ public class FormMatchAToB : Form{
    }
 
    private void Form_FormClosing(object sender, FormClosingEventArgs e){
-      // Closing only hides, so the form and its values live on for the next showing.
-      e.Cancel = true;
+      // The user's closing only hides, so the form and its values live on for the next showing;
+      // an exit or a shutdown closes it.
+      e.Cancel = e.CloseReason == CloseReason.UserClosing;
       this.Hide();
    }
 }   // end of class FormMatchAToB

@@ -171,8 +171,9 @@ public class FormQBox : Form{
    }
 
    private void FormQBox_FormClosing(object sender, FormClosingEventArgs e){
-      // Closing only hides: MainCtrl shows the same form again.
-      e.Cancel = true;
+      // The user's closing only hides: MainCtrl shows the same form again. An exit or a
+      // shutdown closes it.
+      e.Cancel = e.CloseReason == CloseReason.UserClosing;
       this.Hide();
    }
 }   // end of class FormQBox

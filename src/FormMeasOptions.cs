@@ -56,6 +56,9 @@ namespace ELREVIK
         public RadioButton rawResponseRadioButton;
         public CheckBox ampInvertedCheckBox;
         private System.ComponentModel.Container components = null;
+        // Both group boxes start shown. Their own Visible reads false while the form is hidden, so
+        // what was asked for last is kept here.
+        private bool fPassGroupBoxShown = true, fFRSmoothShown = true;
 
         public FormMeasOptions()
         {
@@ -731,8 +734,9 @@ namespace ELREVIK
         {
             // The height only changes when the visibility really flips. Without this guard,
             // repeated calls with the same flag would keep growing or shrinking the form.
-            if (this.passGroupBox.Visible != flag)
+            if (this.fPassGroupBoxShown != flag)
             {
+                this.fPassGroupBoxShown = flag;
                 this.passGroupBox.Visible = flag;
                 if (flag)
                 {
@@ -747,8 +751,9 @@ namespace ELREVIK
 
         public void ShowFRSmooth(bool flag)
         {
-            if (this.frSmoothGroupBox.Visible != flag)
+            if (this.fFRSmoothShown != flag)
             {
+                this.fFRSmoothShown = flag;
                 this.frSmoothGroupBox.Visible = flag;
                 if (flag)
                 {

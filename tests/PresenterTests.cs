@@ -134,6 +134,15 @@ namespace QuateLio.Tests
 				Assert.True(o.frSmoothRadioButton.Checked);
 				Assert.Equal(777m, o.timeWindowEndUpDown.Value);
 				Assert.True(m->core.fSmooth && !m->core.fWindowAuto);
+
+				// the form, not yet shown, gives up and takes back the boxes' heights
+				int height = o.Height;
+				a.OptionsShowFRSmooth(false);
+				o.ShowPassGroupBox(false);
+				Assert.Equal(height - o.frSmoothGroupBox.Height - o.passGroupBox.Height, o.Height);
+				a.OptionsShowFRSmooth(true);
+				o.ShowPassGroupBox(true);
+				Assert.Equal(height, o.Height);
 			}
 		}
 

@@ -88,6 +88,10 @@ namespace QuateLio.Tests
 				Assert.Equal("Empty", forms[2].listComboBox.Items[0]);
 				Assert.Equal("No data", forms[1].infoLabel.Text);
 				Assert.Equal(2, plots);
+
+				// the lists are freed once, and the using's Dispose after this one frees nothing
+				container.Dispose();
+				Assert.True(container.list == null && container.basiclist == null);
 			}
 		}
 

@@ -32,11 +32,13 @@ namespace ELREVIK.MeasureGraphics
           {
             Module1.MeasurementList_DeleteArray(basiclist);
             Module1.delete(basiclist);
+            basiclist = null;
           }
           if (list != null)
           {
             Module1.MeasurementList_DeleteArray(list);
             Module1.delete(list);
+            list = null;
           }
         }
         else  // only the corrected lists have been allocated here, so store pointer, so it its not deleted by accident

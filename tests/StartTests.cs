@@ -123,6 +123,30 @@ namespace QuateLio.Tests
 		}
 
 		[Fact]
+		public unsafe void MatchAndStitchMarkTheirBandAnOctaveWide()
+		{
+			MainCtrl mainCtrl = Start();
+			ControlMenu menu = MainCtrl.mainForm.menu;
+			Flat(mainCtrl.container.presenter[0].measPtr, -6.0206);
+			Flat(mainCtrl.container.presenter[1].measPtr, 0.0);
+			menu.manipulateMatchAB.PerformClick();
+			menu.manipulateAbcStitch.PerformClick();
+			FreqGraph g = mainCtrl.freqGraph;
+			int y = (int)Math.Round(g.YToPix(Module1.DecibelToAmplitude(-45)));
+			FormMatchAToB[] forms = Application.OpenForms.OfType<FormMatchAToB>().ToArray();
+			Assert.Equal(2, forms.Length);
+			foreach (FormMatchAToB form in forms)
+			{
+				// one octave around 1 kHz: the lines at 707 and 1414 Hz
+				form.centerUpDown.Value = 1000;
+				foreach (double f in new[] { 707.1, 1414.2 })
+					Assert.Equal(g.plotArea.ForeColor.ToArgb(), g.bitmap.GetPixel((int)Math.Round(g.XToPix(f)), y).ToArgb());
+			}
+			MainCtrl.mainForm.Close();
+			mainCtrl.Dispose();
+		}
+
+		[Fact]
 		public unsafe void TheArithmeticItemsWriteCAndTheInversionB()
 		{
 			MainCtrl mainCtrl = Start();

@@ -158,9 +158,8 @@ namespace ELREVIK.MeasureGraphics
 					switch (this.impulseGraphFriend.GetMode())
 					{
 						case ImpulseGraphMode.eModeSamples:
-							// Samples are derived with a fixed 44.1 samples per ms, not the
-							// impulse graph's current sample rate.
-							TimeStr += (mT*44.1).ToString("F1") + " samples";
+							// Samples per ms follow the impulse graph's sample rate.
+							TimeStr += (mT*this.impulseGraphFriend.GetSamplerate()/1000.0).ToString("F1") + " samples";
 							break;
 						case ImpulseGraphMode.eModeTime:
 							TimeStr += (mT).ToString("F2") + "ms";

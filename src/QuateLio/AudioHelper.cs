@@ -247,6 +247,7 @@ namespace ELREVIK.QuateLio
                     debugTextBox.SelectAll();
                 }
             }
+            saveFileDialog.Dispose();
         }
 
         /// <summary>

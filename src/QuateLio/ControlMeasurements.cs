@@ -396,7 +396,7 @@ namespace ELREVIK.QuateLio
             this.tableLayoutPanel2.Margin = new System.Windows.Forms.Padding(1, 5, 1, 5);
             this.tableLayoutPanel2.Name = "tableLayoutPanel2";
             this.tableLayoutPanel2.RowCount = 1;
-            this.tableLayoutPanel2.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 209F));
+            this.tableLayoutPanel2.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 20F));
             this.tableLayoutPanel2.Size = new System.Drawing.Size(230, 24);
             this.tableLayoutPanel2.TabIndex = 8;
             this.colorSignalPanel.BackColor = System.Drawing.Color.DarkGreen;

@@ -308,8 +308,12 @@ namespace ELREVIK.QuateLio.Conf {
       Field.WriterProductVersion = prodVer; // store Version for Upgrade reasons
       // The serializer writes Field as it is; any section left null is written without that
       // element and is rebuilt with defaults by PostLoad when loaded.
-      serializer.Serialize(writer, Field);
-      writer.Close();
+      try {
+        serializer.Serialize(writer, Field);
+      }
+      finally {
+        writer.Close();
+      }
     }
 
 

@@ -25,12 +25,10 @@ internal partial class Module1
         {
             return "0";
         }
-        double exponent;
-        double step;
         // Keeps three significant digits. Example: 12345 gives exponent 4-2=2, step 100, result
         // 12300.
-        exponent = Math.Floor(Math.Log10(Math.Abs(value))) - 2;
-        step = PowerOfTen((int)exponent);
+        double exponent = Math.Floor(Math.Log10(Math.Abs(value))) - 2;
+        double step = PowerOfTen((int)exponent);
         double rounded = Math.Floor(value / step + 0.5) * step;
         return rounded.ToString("G");
     }
@@ -41,9 +39,8 @@ internal partial class Module1
     /// </summary>
     internal static ImageCodecInfo FindImageEncoder(string imageType)
     {
-        ImageCodecInfo[] encoders;
         imageType = imageType.ToUpperInvariant();
-        encoders = ImageCodecInfo.GetImageEncoders();
+        ImageCodecInfo[] encoders = ImageCodecInfo.GetImageEncoders();
         for (int index = 0; index < encoders.Length; index++)
         {
             if (encoders[index].FormatDescription == imageType)
@@ -56,22 +53,17 @@ internal partial class Module1
 
     internal static void SaveBitmap(Bitmap bitmap, string fname)
     {
-        EncoderParameters encoderParameters;
-        encoderParameters = new EncoderParameters(1);
+        EncoderParameters encoderParameters = new EncoderParameters(1);
         encoderParameters.Param[0] = new EncoderParameter(Encoder.Quality, 100L);
         // The test is on the name's ending without a dot, case-insensitive; any other ending is
         // saved as BMP without the quality parameter.
         if (fname.EndsWith("jpg", StringComparison.CurrentCultureIgnoreCase))
         {
-            ImageCodecInfo imageCodecInfo;
-            imageCodecInfo = FindImageEncoder("JPEG");
-            bitmap.Save(fname, imageCodecInfo, encoderParameters);
+            bitmap.Save(fname, FindImageEncoder("JPEG"), encoderParameters);
         }
         else if (fname.EndsWith("png", StringComparison.CurrentCultureIgnoreCase))
         {
-            ImageCodecInfo imageCodecInfo2;
-            imageCodecInfo2 = FindImageEncoder("PNG");
-            bitmap.Save(fname, imageCodecInfo2, encoderParameters);
+            bitmap.Save(fname, FindImageEncoder("PNG"), encoderParameters);
         }
         else
         {
@@ -83,23 +75,16 @@ internal partial class Module1
         {
             parameter.Dispose();
         }
-        if (encoderParameters != null)
-        {
-            ((IDisposable)encoderParameters).Dispose();
-        }
+        encoderParameters.Dispose();
     }
 
     internal static double SetClampedValue(NumericUpDown updown, double value)
     {
-        decimal maximum;
-        decimal minimum;
-        minimum = updown.Minimum;
-        if (value < decimal.ToDouble(minimum))
+        if (value < decimal.ToDouble(updown.Minimum))
         {
             value = decimal.ToDouble(updown.Minimum);
         }
-        maximum = updown.Maximum;
-        if (value > decimal.ToDouble(maximum))
+        if (value > decimal.ToDouble(updown.Maximum))
         {
             value = decimal.ToDouble(updown.Maximum);
         }
@@ -113,11 +98,8 @@ internal partial class Module1
     {
         if (value != 0)
         {
-            int exponent;
-            double step;
-            exponent = ToInteger(Math.Log10(Math.Abs(value)));
-            exponent -= digits;
-            step = PowerOfTen(exponent);
+            int exponent = ToInteger(Math.Log10(Math.Abs(value))) - digits;
+            double step = PowerOfTen(exponent);
             double rounded = Math.Floor(value / step + 0.5) * step;
             return rounded.ToString("G");
         }
@@ -202,20 +184,16 @@ internal partial class Module1
         string text = null;
         if (size < 1000)
         {
-            int bytes;
-            bytes = size;
-            text = bytes.ToString("F0") + "b";
+            text = size.ToString("F0") + "b";
         }
         else if (size < 1000000)
         {
-            int kilobytes;
-            kilobytes = size / 1000;
+            int kilobytes = size / 1000;
             text = kilobytes.ToString("F0") + "kb";
         }
         else if (size < 1000000000)
         {
-            int megabytes;
-            megabytes = size / 1000000;
+            int megabytes = size / 1000000;
             text = megabytes.ToString("F0") + "Mb";
         }
         return text;

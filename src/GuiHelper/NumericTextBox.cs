@@ -21,7 +21,6 @@ namespace ELREVIK.GuiHelper
 		public NumericTextBox(ToolStripTextBox textBoxIn)
 		{
 			textBox = textBoxIn;
-			value = 0;
 			Parse(textBox.Text, out value);
 			textBox.KeyDown += new KeyEventHandler(Action_KeyEnter);
 			textBox.KeyUp += new KeyEventHandler(Action_KeyEnter);

@@ -4,7 +4,6 @@ using System.Xml;
 using System.Xml.Serialization;
 using System.IO;
 using ELREVIK.MeasureGraphics;
-using System.Runtime.InteropServices;
 
 namespace ELREVIK.QuateLio.Conf {
   public class MiscOptions {
@@ -27,14 +26,11 @@ namespace ELREVIK.QuateLio.Conf {
       CSlotNr = 2;
       WaveFormat = 0;
 	  SaveMeasureWaves = false;
-	  string home;
 	  // The parent of the user application data path is used, so the three default wave files
 	  // share one folder above the per-version directory.
-	  home = System.IO.Directory.GetParent(System.Windows.Forms.Application.UserAppDataPath).FullName;
+	  string home = System.IO.Directory.GetParent(System.Windows.Forms.Application.UserAppDataPath).FullName;
 	  SaveMeasureOutput = home + @"\Output.wav";
-	  home = System.IO.Directory.GetParent(System.Windows.Forms.Application.UserAppDataPath).FullName;
 	  SaveMeasureRec = home + @"\Recording.wav";
-	  home = System.IO.Directory.GetParent(System.Windows.Forms.Application.UserAppDataPath).FullName;
 	  SaveMeasureCorr = home + @"\Correlation.wav";
 	}
 	
@@ -151,15 +147,15 @@ namespace ELREVIK.QuateLio.Conf {
 
     public DevOptions() {
       SamplerateNo = 0;
-      InputNumber = (int) 0;
+      InputNumber = 0;
       InputInvert = false;
-      OutputNumber = (int) 0;
+      OutputNumber = 0;
       OutputChMask = 0;
       DelayMS = 1500.0;
-      InputChannel = (int) 0;
+      InputChannel = 0;
       KeepStreamActive = true;
       OutputPCMAmplitude = 1.0f;
-      ApiNumber = (int) 0;
+      ApiNumber = 0;
     }
   }
   
@@ -299,13 +295,11 @@ namespace ELREVIK.QuateLio.Conf {
       // Colours are stored into the plot options first, so the serialized Plot section holds the
       // current colours.
       Field.Plot.SaveColors();
-      TextWriter writer;
       XmlSerializer serializer = new XmlSerializer(typeof(OptionsField));
-      writer = new StreamWriter(filename);
+      TextWriter writer = new StreamWriter(filename);
       // The version is written with dots only, so the version comparison in PostLoad can read it
       // back from the file.
-      string prodVer = Application.ProductVersion.Replace(", ", ".");
-      Field.WriterProductVersion = prodVer; // store Version for Upgrade reasons
+      Field.WriterProductVersion = Application.ProductVersion.Replace(", ", "."); // store Version for Upgrade reasons
       // The serializer writes Field as it is; any section left null is written without that
       // element and is rebuilt with defaults by PostLoad when loaded.
       try {
@@ -317,11 +311,6 @@ namespace ELREVIK.QuateLio.Conf {
     }
 
 
-    /// <summary>
-    /// Marshalled as one byte, so callers across the interop boundary read the result as a
-    /// single-byte boolean.
-    /// </summary>
-    [return: MarshalAs(UnmanagedType.U1)]
     public static bool LoadData(string filename) {
       return LoadData(filename, true);
     }
@@ -331,8 +320,7 @@ namespace ELREVIK.QuateLio.Conf {
     /// partly built object.
     /// </summary>
     public static void Reset() {
-      OptionsField newField;
-      newField = new OptionsField();
+      OptionsField newField = new OptionsField();
       newField.Init();
       Field = newField;
     }
@@ -347,7 +335,6 @@ namespace ELREVIK.QuateLio.Conf {
     }
 
 
-    [return: MarshalAs(UnmanagedType.U1)]
     public static bool LoadAsDialog() {
       OpenFileDialog dialog = new OpenFileDialog();
       dialog.Filter = "XML (*.xml)|*.xml|" +

@@ -1,6 +1,5 @@
 using System;
 using System.IO;
-using System.Runtime.InteropServices;
 using System.Windows.Forms;
 using System.Xml.Serialization;
 
@@ -34,7 +33,6 @@ namespace ELREVIK.QuateLio.Conf {
     /// options file, then as a whole. PostLoad corrects it before it replaces Field, so a file
     /// that cannot be read leaves the current options as they are.
     /// </summary>
-    [return: MarshalAs(UnmanagedType.U1)]
     public static bool LoadData(string filename, bool fShowErrors) {
       try {
         using (StreamReader reader = new StreamReader(filename)) {

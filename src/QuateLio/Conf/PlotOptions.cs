@@ -92,7 +92,7 @@ namespace ELREVIK.QuateLio.Conf
             this.PlotImpulseDBMin = -70.0;
             this.HidePhaseWhenBelowDB = -50.0;
             this.HideHDWhenBelowDB = -50.0;
-            this.ImpulseGraphMode = 2;
+            this.ImpulseGraphMode = (int)ELREVIK.MeasureGraphics.ImpulseGraphMode.eModeDistance;
             this.FreqLogAxis = true;
             this.AmpDBAxis = true;
             this.PlotPhase = true;
@@ -143,11 +143,6 @@ namespace ELREVIK.QuateLio.Conf
             this.ColorMeasB = (Color)colorConverter.ConvertFromString(this.ColorMeasBString);
             this.ColorMeasC = (Color)colorConverter.ConvertFromString(this.ColorMeasCString);
             this.ColorSignal = (Color)colorConverter.ConvertFromString(this.ColorSignalString);
-            IDisposable disposable = colorConverter as IDisposable;
-            if (disposable != null)
-            {
-                disposable.Dispose();
-            }
             // The dialog is updated last, after every colour has been parsed.
             Options.colorDialog.CustomColors = this.CustomColors;
         }
@@ -165,11 +160,6 @@ namespace ELREVIK.QuateLio.Conf
             this.ColorMeasBString = colorConverter.ConvertToString(this.ColorMeasB);
             this.ColorMeasCString = colorConverter.ConvertToString(this.ColorMeasC);
             this.ColorSignalString = colorConverter.ConvertToString(this.ColorSignal);
-            IDisposable disposable = colorConverter as IDisposable;
-            if (disposable != null)
-            {
-                disposable.Dispose();
-            }
             this.CustomColors = Options.colorDialog.CustomColors;
         }
     }

@@ -9,8 +9,7 @@ namespace ELREVIK.Graphics
 		// A left drag inside the plot rectangle starts the zoom area.
 		protected void Action_MouseDown(object sender, MouseEventArgs e)
 		{
-			int x = e.X, y = e.Y;
-			if (e.Button == MouseButtons.Left && fEnableMouseZoomIn && IsXInside(ref x) && IsYInside(ref y))
+			if (e.Button == MouseButtons.Left && fEnableMouseZoomIn && IsXInside(e.X) && IsYInside(e.Y))
 			{
 				zoomStartPixPoint = e.Location;
 				zoomEndPixPoint = e.Location;

@@ -25,7 +25,7 @@ namespace ELREVIK.Graphics
 		{
 			// Tracks whether every subscription succeeded; if any step throws, the finally block
 			// disposes the base graph so a half-built object does not keep its resources.
-			bool dummyTableauInt = false;
+			bool fCreated = false;
 			
 			try
 			{
@@ -48,11 +48,11 @@ namespace ELREVIK.Graphics
 				plotArea.MouseMove += new MouseEventHandler(Action_MouseMove);
 				plotArea.MouseClick += new MouseEventHandler(Action_MouseClick);
 				plotArea.MouseLeave += new EventHandler(Action_MouseLeave);
-				dummyTableauInt = true;
+				fCreated = true;
 			}
 			finally
 			{
-				if (!dummyTableauInt)
+				if (!fCreated)
 					base.Dispose(true);
 			}
 		}
@@ -81,7 +81,7 @@ namespace ELREVIK.Graphics
 			int tempYMin, tempYMax, tempXMin, tempXMax;
 			bool retVal = false;
 
-			if (fZoomConfigured == true)
+			if (fZoomConfigured)
 			{
 				// Drag direction is free, so each axis takes the smaller of start and end as
 				// minimum and the larger as maximum. Dragging from (120,80) to (40,200) gives X
@@ -135,21 +135,19 @@ namespace ELREVIK.Graphics
 
 		public void SaveBitmapDialog()
 		{
-			SaveFileDialog saveFileDialog1 = new SaveFileDialog();
+			SaveFileDialog dialog = new SaveFileDialog();
 
-			saveFileDialog1.Filter = "Compressed Bitmap (*.png)|*.png|" +
+			dialog.Filter = "Compressed Bitmap (*.png)|*.png|" +
   								     "Compressed Bitmap (*.jpg)|*.jpg|" +
 									 "Bitmap (*.bmp)|*.bmp|" +
 									 "All Files (*.*)|*.*" ;
-			saveFileDialog1.Title = "Save Graph as Bitmap";
+			dialog.Title = "Save Graph as Bitmap";
 
-			if(saveFileDialog1.ShowDialog() == DialogResult.OK) 
+			if(dialog.ShowDialog() == DialogResult.OK) 
 			{
-				string filename = saveFileDialog1.FileName;
-
-				Module1.SaveBitmap(bitmap,filename);
+				Module1.SaveBitmap(bitmap,dialog.FileName);
 			}
-			saveFileDialog1.Dispose();
+			dialog.Dispose();
 		}
 
 		public void SetStatusLabel(Label statusLabelIn)
@@ -222,23 +220,13 @@ namespace ELREVIK.Graphics
 		#endregion
 		
 		#region Utility Members
-		protected bool IsXInside(ref int X){
-			bool retVal;
+		protected bool IsXInside(int X){
 			// Both pixel bounds are inclusive.
-			if (X >= pixxMin && X <= pixxMax) 
-				retVal = true;
-			else
-				retVal = false;
-			return retVal;
+			return X >= pixxMin && X <= pixxMax;
 		}
 
-		protected bool IsYInside(ref int Y){
-			bool retVal;
-			if (Y >= pixyMin && Y <= pixyMax) 
-				retVal = true;
-			else
-				retVal = false;
-			return retVal;
+		protected bool IsYInside(int Y){
+			return Y >= pixyMin && Y <= pixyMax;
 		}
 
 		#endregion

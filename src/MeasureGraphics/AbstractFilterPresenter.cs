@@ -1,4 +1,3 @@
-using System.Runtime.InteropServices;
 using System.Drawing;
 using ELREVIK.Measure;
 
@@ -31,10 +30,6 @@ unsafe internal abstract class AbstractFilterPresenter
         colorCtrl = colorCtrlIn;
     }
 
-    /// <summary>
-    /// Marshalled as a one-byte bool for native callers.
-    /// </summary>
-    [return: MarshalAs(UnmanagedType.U1)]
     public bool HasNextChannel()
     {
         return fHasNextChannel;

@@ -52,7 +52,7 @@ namespace ELREVIK.MeasureGraphics
 				info2Label.Text = info2;
 		}
 
-		protected void raise_UpdatePlotEvent(object sender, EventArgs e)
+		protected void RaiseUpdatePlotEvent(object sender, EventArgs e)
 		{
 			if (UpdatePlotEvent != null) UpdatePlotEvent(sender, e);
 		}

@@ -1,6 +1,5 @@
 using System;
 using System.Windows.Forms;
-using System.Runtime.InteropServices;
 using ELREVIK.GuiHelper;
 using ELREVIK.Measure;
 
@@ -123,8 +122,8 @@ namespace ELREVIK.MeasureGraphics
             }
         }
 
-        public void OptionsShowFRSmooth([MarshalAs(UnmanagedType.U1)] bool flag) {
-            if (optionsForm != null) optionsForm.ShowFRSmooth(flag);
+        public void OptionsShowFRSmooth(bool fShow) {
+            if (optionsForm != null) optionsForm.ShowFRSmooth(fShow);
         }
 
         public void SetColorCtrl(ColorCtrl colorCtrlIn) {
@@ -134,8 +133,8 @@ namespace ELREVIK.MeasureGraphics
             if (mForm != null) colorCtrl.AssignClickControl(mForm.colorPanel, true, false);
         }
 
-        public void SetHideOptionsforExtMeasurements([MarshalAs(UnmanagedType.U1)] bool flag) {
-            fHideOptionsforExtMeasurements = flag;
+        public void SetHideOptionsforExtMeasurements(bool fHide) {
+            fHideOptionsforExtMeasurements = fHide;
         }
 
         public void InvokeUpdatePlotAndWait() {
@@ -147,7 +146,7 @@ namespace ELREVIK.MeasureGraphics
             }
             base.UpdateInfo();
             // The plot event is raised only when plotting is enabled.
-            if (fPlot) raise_UpdatePlotEvent(this, null);
+            if (fPlot) RaiseUpdatePlotEvent(this, null);
             if (optionsForm != null) {
                 optionsForm.Cursor= Cursors.Default;
                 WaitingCtrl.DoNotWait("ControlMeasPresenterPresenter::InvokeUpdatePlotAndWait()");
@@ -160,28 +159,20 @@ namespace ELREVIK.MeasureGraphics
             // change triggers only one update.
             S_SetCompAbsoluteFR((MeasurementCore*)measPtr, optionsForm.timeStartLockedCheckBox.Checked);
             S_SetImpulseWindowAuto((MeasurementCore*)measPtr, optionsForm.timeWindowRadioButton.Checked);
-            decimal decEnd = optionsForm.timeWindowEndUpDown.Value;
             // Decimal.ToInt32 truncates toward zero, e.g. 12.9 becomes 12.
-            S_SetImpulseWindowEndManual((MeasurementCore*)measPtr, Decimal.ToInt32(decEnd));
+            S_SetImpulseWindowEndManual((MeasurementCore*)measPtr, Decimal.ToInt32(optionsForm.timeWindowEndUpDown.Value));
             S_SetFRSmoothLinReal((MeasurementCore*)measPtr, optionsForm.frSmoothRadioButton.Checked);
-            decimal decStart = optionsForm.timeWindowStartUpDown.Value;
             // Start is set after the end and the auto flag, so it is applied against the already
             // updated window settings.
-            S_SetImpulseWindowStart((MeasurementCore*)measPtr, Decimal.ToInt32(decStart), true);
-            decimal decN = optionsForm.frSmoothNUpDown.Value;
-            S_SetFRSmoothN((MeasurementCore*)measPtr, Decimal.ToDouble(decN));
+            S_SetImpulseWindowStart((MeasurementCore*)measPtr, Decimal.ToInt32(optionsForm.timeWindowStartUpDown.Value), true);
+            S_SetFRSmoothN((MeasurementCore*)measPtr, Decimal.ToDouble(optionsForm.frSmoothNUpDown.Value));
             S_SetNegValuesForComplexSmoothing((MeasurementCore*)measPtr, optionsForm.frSmoothComplexRadioButton.Checked);
             S_SetLowPassOnOff((MeasurementCore*)measPtr, optionsForm.lowpassCheckBox.Checked);
-            double db, frequency;
-            // The frequency and dB locals are reused for the high-pass after the low-pass call has
-            // consumed them.
-            frequency = Decimal.ToDouble(optionsForm.lowpassUpDown.Value);
-            db = Decimal.ToDouble(optionsForm.lowpassLUpDown.Value);
-            S_SetLowPass_Freq_dB((MeasurementCore*)measPtr, frequency, db);
+            S_SetLowPass_Freq_dB((MeasurementCore*)measPtr, Decimal.ToDouble(optionsForm.lowpassUpDown.Value),
+                Decimal.ToDouble(optionsForm.lowpassLUpDown.Value));
             S_SetHighPassOnOff((MeasurementCore*)measPtr, optionsForm.highpassCheckBox.Checked);
-            frequency = Decimal.ToDouble(optionsForm.highpassUpDown.Value);
-            db = Decimal.ToDouble(optionsForm.highpassLUpDown.Value);
-            S_SetHighPass_Freq_dB((MeasurementCore*)measPtr, frequency, db);
+            S_SetHighPass_Freq_dB((MeasurementCore*)measPtr, Decimal.ToDouble(optionsForm.highpassUpDown.Value),
+                Decimal.ToDouble(optionsForm.highpassLUpDown.Value));
             InvokeUpdatePlotAndWait();
         }
         // Action Methods
@@ -217,8 +208,7 @@ namespace ELREVIK.MeasureGraphics
             // Skipped while the form is being filled in code, so programmatic updates do not write
             // back into the measurement.
             if (fAcceptGuiEvents) {
-                decimal dec = optionsForm.timeOffsetUpDown.Value;
-                S_SetAnalysisTimeOffset((MeasurementCore*)measPtr, Decimal.ToDouble(dec));
+                S_SetAnalysisTimeOffset((MeasurementCore*)measPtr, Decimal.ToDouble(optionsForm.timeOffsetUpDown.Value));
                 InvokeUpdatePlotAndWait();
             }
         }
@@ -229,14 +219,12 @@ namespace ELREVIK.MeasureGraphics
                 // this handler and updating twice.
                 fAcceptGuiEvents = false;
                 if (sender == optionsForm.highpassUpDown) {
-                    decimal dec = optionsForm.highpassUpDown.Value;
                     // Changing the frequency control copies its value into the matching L control,
                     // e.g. 80 into highpassLUpDown.
-                    optionsForm.highpassLUpDown.Value = dec;
+                    optionsForm.highpassLUpDown.Value = optionsForm.highpassUpDown.Value;
                 }
                 if (sender == optionsForm.lowpassUpDown) {
-                    decimal dec = optionsForm.lowpassUpDown.Value;
-                    optionsForm.lowpassLUpDown.Value = dec;
+                    optionsForm.lowpassLUpDown.Value = optionsForm.lowpassUpDown.Value;
                 }
                 UpdateFromOptionsForm();
                 // Not reset if UpdateFromOptionsForm throws, which leaves GUI events ignored
@@ -245,8 +233,8 @@ namespace ELREVIK.MeasureGraphics
             }
         }
 
-        protected override void Dispose([MarshalAs(UnmanagedType.U1)] Boolean a) {
-            if (a) {
+        protected override void Dispose(bool disposing) {
+            if (disposing) {
                 try {
                     // The base dispose runs in finally, so it still happens if disposing the form
                     // throws.

@@ -90,13 +90,12 @@ namespace ELREVIK.MeasureGraphics
     public void SetLineWidth(int w)
     {
       // Target lines are 60% of w, truncated: w = 3 gives 1.8, so 1, and w = 1 gives 0.
-      double asd = w * 0.6;
       for (int i = 0; i < presenter.Length; i++)
       {
         presenter[i].FreqLineWidth = w;
         presenter[i].PhaseLineWidth = w;
         presenter[i].ImpulseLineWidth = w;
-        presenter[i].TargetLineWidth = (int)(asd);
+        presenter[i].TargetLineWidth = (int)(w * 0.6);
       }
     }
 
@@ -143,8 +142,7 @@ namespace ELREVIK.MeasureGraphics
       // + Nold. presenter needs at least Nold plus the basic list size entries.
       for(int i = 0; i < Module1.MeasurementList_Size(basiclistIn); i++)
       {
-        var m = Module1.MeasurementList_Get(basiclist, i);
-        presenter[i + Nold].measPtr = m;
+        presenter[i + Nold].measPtr = Module1.MeasurementList_Get(basiclist, i);
         presenter[i + Nold].fDataAssigned = true;
       }
 

@@ -39,7 +39,7 @@ namespace ELREVIK.MeasureGraphics
 				return false;
 			slot = n;
 			UpdateInfo();
-			if (fPlot) raise_UpdatePlotEvent(this, null);
+			if (fPlot) RaiseUpdatePlotEvent(this, null);
 			return true;
 		}
 
@@ -146,7 +146,7 @@ namespace ELREVIK.MeasureGraphics
 			Module1.Measurement_Clear(measPtr);
 			UpdateInfo();
 			if (ComboBoxUpdateEvent != null) ComboBoxUpdateEvent(this, null);
-			raise_UpdatePlotEvent(this, null);
+			RaiseUpdatePlotEvent(this, null);
 		}
 
 		// ********************************

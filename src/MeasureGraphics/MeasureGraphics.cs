@@ -63,7 +63,7 @@ namespace ELREVIK.MeasureGraphics
 
 		private void DisposePhaseGraph()
 		{
-			if (System.Convert.ToBoolean((object)phaseGraph != null))
+			if (phaseGraph != null)
 				phaseGraph.Dispose();
 		}	
 
@@ -99,8 +99,7 @@ namespace ELREVIK.MeasureGraphics
 		
 		public void PrintLabels()
 		{
-			Color col = base.plotArea.ForeColor;
-			SetDrawColor(col);
+			SetDrawColor(base.plotArea.ForeColor);
 			
 			PrintXLabel("Frequency [Hz]");
 			if (fPlotAmplitude || fPlotTarget || fPlotHD)
@@ -190,11 +189,11 @@ namespace ELREVIK.MeasureGraphics
 		{
 			statusLabel.Text = "";
 		}
-		public void SetGridWith2ndAxis(bool flag)
+		public void SetGridWith2ndAxis(bool fSecondAxis)
 		{
 			// Adds or removes 20 pixels of right border for the second axis; calls must alternate
 			// between true and false, or the border keeps growing or shrinking.
-			if (flag)
+			if (fSecondAxis)
 				SetBorders(borderXLeft, borderXRight + 20, borderYTop, borderYBot);
 			else
 				SetBorders(borderXLeft, borderXRight - 20, borderYTop, borderYBot);
@@ -228,19 +227,14 @@ namespace ELREVIK.MeasureGraphics
 					// at the right.
 					Bitmap bitmap = new Bitmap(base.bitmap.Width,h2+2);
 					System.Drawing.Graphics bitmapGraphics = System.Drawing.Graphics.FromImage(bitmap);
-					Point p2;
-					Point p1;
-					Color col = base.plotArea.ForeColor;
 					// The background is filled with the plot area's foreground colour, which shows
 					// through the 2 pixel gap between the two graphs.
-					bitmapGraphics.Clear(col);
+					bitmapGraphics.Clear(base.plotArea.ForeColor);
 										
 					if (showlegends)
 							PrintLegends();
-					p1 = new Point(0,0);
-					bitmapGraphics.DrawImageUnscaled(base.bitmap,p1);
-					p2 = new Point(0,h+2);
-					bitmapGraphics.DrawImageUnscaled(this.impulseGraphFriend.bitmap,p2);
+					bitmapGraphics.DrawImageUnscaled(base.bitmap,new Point(0,0));
+					bitmapGraphics.DrawImageUnscaled(this.impulseGraphFriend.bitmap,new Point(0,h+2));
 					Module1.SaveBitmap(bitmap,savedlg.FileName);
 					
 					if (bitmapGraphics!=null)
@@ -264,17 +258,12 @@ namespace ELREVIK.MeasureGraphics
 			int h2 = this.impulseGraphFriend.bitmap.Height + h;
 			Bitmap bitmap = new Bitmap(base.bitmap.Width,h2+2);
 			System.Drawing.Graphics bitmapGraphics = System.Drawing.Graphics.FromImage(bitmap);
-			Point p2;
-			Point p1;
-			Color col = base.plotArea.ForeColor;
-			bitmapGraphics.Clear(col);
+			bitmapGraphics.Clear(base.plotArea.ForeColor);
 				
 			if (showlegends)
 				PrintLegends();
-			p1 = new Point(0,0);
-			bitmapGraphics.DrawImageUnscaled(base.bitmap,p1);
-			p2 = new Point(0,h+2);
-			bitmapGraphics.DrawImageUnscaled(this.impulseGraphFriend.bitmap,p2);
+			bitmapGraphics.DrawImageUnscaled(base.bitmap,new Point(0,0));
+			bitmapGraphics.DrawImageUnscaled(this.impulseGraphFriend.bitmap,new Point(0,h+2));
 			// The clipboard keeps the bitmap and converts it only when it is pasted, so the
 			// bitmap is not disposed here.
 			Clipboard.SetImage(bitmap);
@@ -362,7 +351,7 @@ namespace ELREVIK.MeasureGraphics
 		
 		private void DisposeWindowGraph()
 		{
-			if (System.Convert.ToBoolean((object)windowGraph != null))
+			if (windowGraph != null)
 				windowGraph.Dispose();
 		}		
 
@@ -383,8 +372,6 @@ namespace ELREVIK.MeasureGraphics
 		public void PrintLabels()
 		{
 			string XString=null;
-			double m;
-			double k;
 			
 			switch (this.mode)
 			{
@@ -392,8 +379,7 @@ namespace ELREVIK.MeasureGraphics
 					this.fXAxisUseDPrefix = true;
 					DrawXGrid(1.0);						
 					// Sample rate in thousands per second for the label; 44100 gives "44.1k/sec.".
-					k = this.samplerate / 1000.0;					
-					XString = "Sample No. ( "  + k.ToString("F1") + "k/sec. )" ;												
+					XString = "Sample No. ( "  + (this.samplerate / 1000.0).ToString("F1") + "k/sec. )" ;												
 					break;
 				case ImpulseGraphMode.eModeTime:
 					this.fXAxisUseDPrefix = false;
@@ -402,13 +388,12 @@ namespace ELREVIK.MeasureGraphics
 					break;
 				case ImpulseGraphMode.eModeDistance:
 					this.fXAxisUseDPrefix = false;
-					m = this.SamplesToCM;
 					// Switches from cm to m once the visible span reaches 10 m, so tick labels
 					// stay short.
-					if (((GetXMax() - GetXMin()) * m) < 1000.0)
+					if (((GetXMax() - GetXMin()) * this.SamplesToCM) < 1000.0)
 					{
 						XString = "Distance [cm]";
-						DrawXGrid(m);
+						DrawXGrid(this.SamplesToCM);
 					}
 					else
 					{
@@ -478,14 +463,9 @@ namespace ELREVIK.MeasureGraphics
 		}
 		public void SetSamplerate(int samplerateIn) 
 		{
-			ELREVIK.Graphics.Graph g;
-			double yrange;
-			double samplefactor;
-			double SamplesToCM2;
-				
 			// The ratio of new to old rate rescales the x range, so the same stretch of time stays
 			// visible: going from 44100 to 48000 multiplies the limits by about 1.088.
-			samplefactor = samplerateIn/(double)samplerate;
+			double samplefactor = samplerateIn/(double)samplerate;
 			samplerate = samplerateIn;
 
 			// Zooms fully out first so the rescale works on the outermost range and not on a zoom
@@ -494,15 +474,13 @@ namespace ELREVIK.MeasureGraphics
 			
 			//change maxvalue / minvalue			
 			SetPlotRange(GetXMin()*samplefactor,GetXMax()*samplefactor,GetYMin(),GetYMax());
-			g = windowGraph;
 			// The window overlay follows the new x range but keeps its own y range.
-			g.SetPlotRange(GetXMin(),GetXMax(),g.GetYMin(),g.GetYMax());
+			windowGraph.SetPlotRange(GetXMin(),GetXMax(),windowGraph.GetYMin(),windowGraph.GetYMax());
 			SamplesToTime = 1000.0 / samplerate;
 			// Distance per sample in cm is ms per sample times 34.4; at 44100 Hz this is about
 			// 0.78 cm.
-			SamplesToCM2 = 1000.0 / samplerate * 34.4;
-			SamplesToCM = SamplesToCM2;
-			SamplesToM = SamplesToCM2 / 100.0;				
+			SamplesToCM = 1000.0 / samplerate * 34.4;
+			SamplesToM = SamplesToCM / 100.0;				
 		}
 		
 		//from base-GUI
@@ -564,12 +542,10 @@ namespace ELREVIK.MeasureGraphics
 			// The window overlay uses the same x range in samples as the impulse response and a y
 			// range of 0 to 1.
 			windowGraph = new Graph(impGraph,-8820,8820,0,1);
-			double k;
 			
 			SamplesToTime = 1000.0 / samplerate;
-			k = 1000.0 / samplerate * 34.4;
-			SamplesToCM = k;
-			SamplesToM = k / 100.0;			
+			SamplesToCM = 1000.0 / samplerate * 34.4;
+			SamplesToM = SamplesToCM / 100.0;			
 			mode = ImpulseGraphMode.eModeSamples;
 			impulseMouseMode = ImpulseMouseMode.window;
 			fImpulseWindowOntheMove = false;
@@ -633,7 +609,7 @@ namespace ELREVIK.MeasureGraphics
 			// Separators are kept as character codes, not characters.
 			DecimalSep = Convert.ToInt32('.');
 			Separator = Convert.ToInt32(';');
-			ExportMode = 2;
+			ExportMode = Module1.ExportModeLinear;
 			LinearStepsHz = 5;
 			LogNofSteps = 1000;
 			NonEqDbChange = 0.1;

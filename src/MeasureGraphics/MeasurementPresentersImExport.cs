@@ -59,8 +59,6 @@ namespace ELREVIK.MeasureGraphics
 
     unsafe protected void Action_ImportDialog(object sender, EventArgs e)
     {
-      FormMeasImportDialog importDialog;
-
       // search for the sender in the list of presenters
       ControlMeasPresenterPresenter cmp = null;
       // Buttons are matched by reference. If none matches, cmp stays null and no dialog is shown.
@@ -73,14 +71,11 @@ namespace ELREVIK.MeasureGraphics
       // show the import dialog, instantiate a measurement if the dialog returns it
       if (cmp != null && ShowImportDialog(cmp.measPtr))
       {
-        // The local importDialog is read from the field after the dialog returns. Frequency import
-        // wins over impulse, then recorded signal. If no flag is set, the label shows only the
-        // prefix.
+        // Frequency import wins over impulse, then recorded signal. If no flag is set, the label
+        // shows only the prefix.
         string str = "";
 
         // get all import informations from the dialog
-        importDialog = this.importDialog;
-
         // set the fucking button text
         if (importDialog.fFreqImport) str = importDialog.freqFilename.Path;
         else if (importDialog.fImpImport) str = importDialog.impFilename.Path;

@@ -140,7 +140,7 @@ namespace ELREVIK.QuateLio
 
         // **********************************
         // Generates the signal, plays and records it, and analyses the
-        // recording into m (ResponseSaveOpenWave_Analyse). With
+        // recording into meas (ResponseSaveOpenWave_Analyse). With
         // fTimeZeroLocked, time zero is the locked offset. Sets lastPeak and
         // currentOffsetMilliSec; false (and lastError) when nothing could be
         // recorded.
@@ -238,12 +238,12 @@ namespace ELREVIK.QuateLio
         // GUI
         // ****************************************************
 
-        public bool PerformMeasurement(ELREVIK.Measure.Measurement* m, string slotName)
+        public bool PerformMeasurement(ELREVIK.Measure.Measurement* meas, string slotName)
         {
             WaitingCtrl.Wait("AudioHelper::PerformMeasurement", "Measuring " + slotName);
             SaveToOptions();
             ControlDataAnalysis cda = mainForm.analysis;
-            bool fMeasured = MeasureResponse(m, cda.timeZeroDetectCheckBox.Checked, cda.timeZeroLockCheckBox.Checked);
+            bool fMeasured = MeasureResponse(meas, cda.timeZeroDetectCheckBox.Checked, cda.timeZeroLockCheckBox.Checked);
             // a kept stream that the measurement opened runs on, as after "Start stream"
             if (LoopbackDevice.IsOpen)
                 mainForm.dev.deviceRestartStreamButton.Text = "Restart stream";
@@ -435,9 +435,9 @@ namespace ELREVIK.QuateLio
                 OpenStream();
         }
 
-        private void UpdateKeepStreamAlive(bool flag)
+        private void UpdateKeepStreamAlive(bool fKeepAlive)
         {
-            if (flag)
+            if (fKeepAlive)
             {
                 bool fOpen = OpenStream();
                 mainForm.dev.deviceRestartStreamButton.Text = "Restart stream";
@@ -492,21 +492,21 @@ namespace ELREVIK.QuateLio
             return box.SelectedIndex;
         }
 
-        private void SetMicCalibration(bool flag)
+        private void SetMicCalibration(bool fEnabled)
         {
-            calMic->fEnabled = flag;
-            Options.Field.Analysis.MicCalibration = flag;
+            calMic->fEnabled = fEnabled;
+            Options.Field.Analysis.MicCalibration = fEnabled;
         }
 
-        private void SetDacAdcCalibration(bool flag)
+        private void SetDacAdcCalibration(bool fEnabled)
         {
-            calDacAdc->fEnabled = flag;
-            Options.Field.Analysis.DacAdcCalibration = flag;
+            calDacAdc->fEnabled = fEnabled;
+            Options.Field.Analysis.DacAdcCalibration = fEnabled;
         }
 
-        private void SetSamplerateNo(int n)
+        private void SetSamplerateNo(int samplerateNo)
         {
-            Options.Field.Dev.SamplerateNo = n;
+            Options.Field.Dev.SamplerateNo = samplerateNo;
             UpdateDeviceNumbers();
             mainCtrl.impulseGraph.SetSamplerate(Samplerate());
             UpdateSignalLength();

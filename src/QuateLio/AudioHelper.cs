@@ -136,9 +136,7 @@ namespace ELREVIK.QuateLio
         /// </summary>
         private void Action_MChanged(Object sender, EventArgs e)
         {
-            decimal a;
-            a = mainForm.dev.signalMUpDown.Value;
-            this.m = decimal.ToInt32(a);
+            this.m = decimal.ToInt32(mainForm.dev.signalMUpDown.Value);
             this.UpdateSignalLength();
         }
 
@@ -227,23 +225,20 @@ namespace ELREVIK.QuateLio
                 // A sender that matches none of the three buttons leaves every box unchanged.
                 if (sender == cda.debugRecordingBrowseButton)
                 {
-                    String boxRecord = saveFileDialog.FileName;
                     TextBox debugTextBox = mainForm.analysis.debugRecordingTextBox;
-                    debugTextBox.Text = boxRecord;
+                    debugTextBox.Text = saveFileDialog.FileName;
                     debugTextBox.SelectAll();
                 }
                 else if (sender == cda.debugOutputBrowseButton)
                 {
-                    String boxOutput = saveFileDialog.FileName;
                     TextBox debugTextBox = mainForm.analysis.debugOutputTextBox;
-                    debugTextBox.Text = boxOutput;
+                    debugTextBox.Text = saveFileDialog.FileName;
                     debugTextBox.SelectAll();
                 }
                 else if (sender == cda.debugCorrBrowseButton)
                 {
-                    String boxCorr = saveFileDialog.FileName;
                     TextBox debugTextBox = mainForm.analysis.debugCorrTextBox;
-                    debugTextBox.Text = boxCorr;
+                    debugTextBox.Text = saveFileDialog.FileName;
                     debugTextBox.SelectAll();
                 }
             }
@@ -258,27 +253,27 @@ namespace ELREVIK.QuateLio
         {
             if (fReactOnGuiChanges)
             {
-                double a;
-                double b;
+                double dB;
+                double amplitude;
                 fReactOnGuiChanges = false;
-                ControlDevSignal ctld = mainForm.dev;
-                if (sender == ctld.outputAmpUpDown)
+                ControlDevSignal dev = mainForm.dev;
+                if (sender == dev.outputAmpUpDown)
                 {
-                    a = Module1.AmplitudeToLog(decimal.ToDouble(ctld.outputAmpUpDown.Value));
-                    a = Module1.LogToDecibel(a);
+                    dB = Module1.AmplitudeToLog(decimal.ToDouble(dev.outputAmpUpDown.Value));
+                    dB = Module1.LogToDecibel(dB);
                     // Clamped so the output never goes above 0 dB, full scale.
-                    if (a > 0.0)
+                    if (dB > 0.0)
                     {
-                        a = 0.0;
+                        dB = 0.0;
                     }
-                    Module1.SetClampedValue(mainForm.dev.outputDBUpDown, a);
+                    Module1.SetClampedValue(mainForm.dev.outputDBUpDown, dB);
                 }
                 // Runs for either sender. The amplitude box and the stored option are always
                 // derived from the dB box. So an amplitude typed above what 0 dB maps to is
                 // rewritten as the 0 dB amplitude.
-                b = Module1.DecibelToAmplitude(decimal.ToDouble(mainForm.dev.outputDBUpDown.Value));
-                Module1.SetClampedValue(mainForm.dev.outputAmpUpDown, b);
-                Options.Field.Dev.OutputPCMAmplitude = (float)b;
+                amplitude = Module1.DecibelToAmplitude(decimal.ToDouble(mainForm.dev.outputDBUpDown.Value));
+                Module1.SetClampedValue(mainForm.dev.outputAmpUpDown, amplitude);
+                Options.Field.Dev.OutputPCMAmplitude = (float)amplitude;
                 // Set again only at the end. If a conversion above throws, the flag stays false
                 // and the guarded handlers keep ignoring events.
                 fReactOnGuiChanges = true;

@@ -116,7 +116,7 @@ namespace ELREVIK.QuateLio
 			{
 				if (disposing)
 				{
-					GC();
+					DisposeComponents();
 				}
 			}
 			finally
@@ -125,7 +125,7 @@ namespace ELREVIK.QuateLio
 			}
 		}
 		
-		void GC()
+		void DisposeComponents()
 		{
 			if (components != null)
 			{
@@ -1401,7 +1401,7 @@ namespace ELREVIK.QuateLio
 			sqNoiseGroupBox.Enabled = outputSqRadioButton.Checked;
 			
 			// Allow fading with anything but with square wave signal
-			fadingGroupBox.Enabled = ! (bool) outputSqRadioButton.Checked;
+			fadingGroupBox.Enabled = ! outputSqRadioButton.Checked;
 		}
 		
 		void signalFadeInCheckBox_CheckedChanged(object sender, System.EventArgs e)

@@ -90,15 +90,15 @@ namespace ELREVIK.QuateLio
             // If InitializeComponent throws, the flag stays false and the finally block disposes
             // the half-built control, so child controls created before the failure are released
             // instead of leaking.
-            bool try_InitializeComponent = false;
+            bool fInitialized = false;
             try
             {
                 this.InitializeComponent();
-                try_InitializeComponent = true;
+                fInitialized = true;
             }
             finally
             {
-                if (try_InitializeComponent == false)
+                if (!fInitialized)
                 {
                     base.Dispose(true);
                 }
@@ -111,10 +111,9 @@ namespace ELREVIK.QuateLio
         /// </summary>
         private void DisposeComponents()
         {
-            System.ComponentModel.IContainer container = this.components;
-            if ((container != null))
+            if (this.components != null)
             {
-                container.Dispose();
+                this.components.Dispose();
             }
         }
 

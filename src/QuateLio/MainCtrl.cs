@@ -283,10 +283,8 @@ namespace ELREVIK.QuateLio
 			// Log/Lin Frequency Axis
 			// Log/Lin Amplitude Axis
 			mainForm.menu.logFreqMenuItem.Checked = Conf.Options.Field.Plot.FreqLogAxis;
-			// u is 1 exactly when the axis is not logarithmic, so the Lin item is always checked
-			// opposite to the Log item.
-			byte u = (byte) ((!Conf.Options.Field.Plot.FreqLogAxis) ? 1 : 0);
-			mainForm.menu.linFreqMenuItem.Checked = u != 0;
+			// The Lin item is always checked opposite to the Log item.
+			mainForm.menu.linFreqMenuItem.Checked = !Conf.Options.Field.Plot.FreqLogAxis;
 			mainForm.meas.plotPhaseCheckBox.Checked = Conf.Options.Field.Plot.PlotPhase;
 			mainForm.meas.plotHdCheckBox.Checked = Conf.Options.Field.Plot.PlotHD;
 			mainForm.meas.plotHdComboBox.Enabled = Conf.Options.Field.Plot.PlotHD;
@@ -295,8 +293,7 @@ namespace ELREVIK.QuateLio
 			// Log/Lin Frequency Axis
 			// Log/Lin Amplitude Axis
 			mainForm.menu.decibelAmpMenuItem.Checked = Conf.Options.Field.Plot.AmpDBAxis;
-			byte v = (byte) ((!Conf.Options.Field.Plot.AmpDBAxis) ? 1 : 0);
-			mainForm.menu.linAmpMenuItem.Checked = v != 0;
+			mainForm.menu.linAmpMenuItem.Checked = !Conf.Options.Field.Plot.AmpDBAxis;
 
 			// ImpulseShowHD
 			mainForm.menu.optionsImpulseShowHD.Checked = Conf.Options.Field.Plot.ImpulseShowHD;
@@ -421,19 +418,19 @@ namespace ELREVIK.QuateLio
 			// ---------------
 			switch(Conf.Options.Field.Plot.ImpulseGraphMode)
 			{
-				case 0:
+				case (int) ImpulseGraphMode.eModeSamples:
 					mainForm.menu.impulseAsTimeMenuItem.Checked = false;
 					mainForm.menu.impulseAsSamplesMenuItem.Checked = true;
 					impulseGraph.SetMode(ImpulseGraphMode.eModeSamples);
 					mainForm.menu.impulseAsDistanceMenuItem.Checked = false;
 					break;
-				case 1:
+				case (int) ImpulseGraphMode.eModeTime:
 					mainForm.menu.impulseAsTimeMenuItem.Checked = true;
 					mainForm.menu.impulseAsSamplesMenuItem.Checked = false;
 					mainForm.menu.impulseAsDistanceMenuItem.Checked = false;
 					impulseGraph.SetMode(ImpulseGraphMode.eModeTime);
 					break;
-				case 2:
+				case (int) ImpulseGraphMode.eModeDistance:
 					mainForm.menu.impulseAsTimeMenuItem.Checked = false;
 					mainForm.menu.impulseAsSamplesMenuItem.Checked = false;
 					mainForm.menu.impulseAsDistanceMenuItem.Checked = true;
@@ -487,14 +484,10 @@ namespace ELREVIK.QuateLio
 			Conf.Options.Field.Plot.ImpulseGraphMode = (int) impulseGraph.GetMode();
 
 			// Colors
-			Color color = colorCtrls[0].GetColor();
-			Conf.Options.Field.Plot.ColorMeasA = color;
-			color = colorCtrls[1].GetColor();
-			Conf.Options.Field.Plot.ColorMeasB = color;
-			color = colorCtrls[2].GetColor();
-			Conf.Options.Field.Plot.ColorMeasC = color;
-			color = colorCtrls[3].GetColor();
-			Conf.Options.Field.Plot.ColorSignal = color;
+			Conf.Options.Field.Plot.ColorMeasA = colorCtrls[0].GetColor();
+			Conf.Options.Field.Plot.ColorMeasB = colorCtrls[1].GetColor();
+			Conf.Options.Field.Plot.ColorMeasC = colorCtrls[2].GetColor();
+			Conf.Options.Field.Plot.ColorSignal = colorCtrls[3].GetColor();
 
 			// Hide Stuff at low amplitudes
 			Conf.Options.Field.Plot.HidePhaseWhenBelowDB = Module1.LogToDecibel(Module1.AmplitudeToLog(freqGraph.HidePhaseAmpLimit));
@@ -716,7 +709,7 @@ namespace ELREVIK.QuateLio
 				}
 				else
 				{
-					normalizationDialog.maxDBUpDown.Value = 0 + 5;
+					normalizationDialog.maxDBUpDown.Value = 5;
 					normalizationDialog.phaseHideDBUpDown.Value = -50;
 					normalizationDialog.distortionHideDBUpDown.Value = -50;
 				}
@@ -726,12 +719,9 @@ namespace ELREVIK.QuateLio
 				// disposed whatever the result.
 				if(dialogResult == DialogResult.Yes)
 				{
-					decimal d = normalizationDialog.maxDBUpDown.Value;
-					ampMaxNumTextBox.SetValue(d);
-					d = normalizationDialog.phaseHideDBUpDown.Value;
-					phaseHideNumTextBox.SetValue(d);
-					d = normalizationDialog.distortionHideDBUpDown.Value;
-					hdHideNumTextBox.SetValue(d);
+					ampMaxNumTextBox.SetValue(normalizationDialog.maxDBUpDown.Value);
+					phaseHideNumTextBox.SetValue(normalizationDialog.phaseHideDBUpDown.Value);
+					hdHideNumTextBox.SetValue(normalizationDialog.distortionHideDBUpDown.Value);
 					// Pretending the amplitude-max box sent the event makes the range check
 					// further down see a range change. A confirmed normalization then reaches
 					// ApplyGraphicOptions(true) and zooms to the new dB limits.
@@ -802,19 +792,19 @@ namespace ELREVIK.QuateLio
 
 				// Check if the user has made changes about the frequency or
 				// amplitude axis'
-				int fNewFreqRange;
+				bool fNewFreqRange;
 				// Only the four min/max boxes, or a confirmed normalization, count as a range
 				// change. Tic, hide-level or axis-mode changes keep the current zoom.
 				if((sender == freqMinNumTextBox) || (sender == freqMaxNumTextBox)
 					|| (sender == ampMinNumTextBox) || (sender == ampMaxNumTextBox))
-					fNewFreqRange = 1;
+					fNewFreqRange = true;
 
 				else
-					fNewFreqRange = 0;
+					fNewFreqRange = false;
 
 	
 				// Apply the new GUI bindings
-				ApplyGraphicOptions(0 != fNewFreqRange);
+				ApplyGraphicOptions(fNewFreqRange);
 
 
 				// React on GUI changes again
@@ -1088,8 +1078,7 @@ namespace ELREVIK.QuateLio
 				// A cancelled colour dialog changes nothing, but the graphs are still redrawn.
 				if(Conf.Options.colorDialog.ShowDialog() == DialogResult.OK)
 				{
-					Color color = Conf.Options.colorDialog.Color;
-					Conf.Options.Field.Plot.ColorBg = color;
+					Conf.Options.Field.Plot.ColorBg = Conf.Options.colorDialog.Color;
 				}
 			}
 
@@ -1097,8 +1086,7 @@ namespace ELREVIK.QuateLio
 			{
 				if(Conf.Options.colorDialog.ShowDialog() == DialogResult.OK)
 				{
-					Color color = Conf.Options.colorDialog.Color;
-					Conf.Options.Field.Plot.ColorFg = color;
+					Conf.Options.Field.Plot.ColorFg = Conf.Options.colorDialog.Color;
 				}
 			}
 
@@ -1208,7 +1196,7 @@ namespace ELREVIK.QuateLio
 		private void Action_ShowToolTips(object sender, EventArgs e)
 		{
 			// Each call flips the current state, and the menu check mark mirrors the result.
-			mainForm.toolTip.Active = (!mainForm.toolTip.Active) ? true : false;
+			mainForm.toolTip.Active = !mainForm.toolTip.Active;
 			mainForm.menu.showToolTipsMenuItem.Checked = mainForm.toolTip.Active;
 		}
 
@@ -1251,8 +1239,7 @@ namespace ELREVIK.QuateLio
 
 			// Indicate the stitching range with vertical lines
 			freqGraph.SetPlotWidth(2);
-			Color drawColor = freqGraph.plotArea.ForeColor;
-			freqGraph.SetDrawColor(drawColor);
+			freqGraph.SetDrawColor(freqGraph.plotArea.ForeColor);
 
 			double dHalfWidthRange = Math.Pow(2.0, nLengthOct * 0.5);
 
@@ -1318,8 +1305,7 @@ namespace ELREVIK.QuateLio
 
 			// Indicate the matching range with vertical lines
 			freqGraph.SetPlotWidth(2);
-			Color drawColor = freqGraph.plotArea.ForeColor;
-			freqGraph.SetDrawColor(drawColor);
+			freqGraph.SetDrawColor(freqGraph.plotArea.ForeColor);
 
 			double dHalfWidthRange = Math.Pow(2.0, dLengthOct * 0.5);
 
@@ -1423,19 +1409,13 @@ namespace ELREVIK.QuateLio
 			Conf.Options.Field.MakeMicCal.refHighSlot = Decimal.ToInt32(formAbcCalib.refHighSlotUpDown.Value);
 
 			// Update texts
-			int n = Conf.Options.Field.MakeMicCal.refCalSlot;
 			// The slot number from the up-down selects the entry in container.list whose comment
 			// is shown.
-			string s = new string(Module1.getCharBufferData((NativeCharBuffer*) Module1.getMeasurementComment(container.list, n)));
-			formAbcCalib.refCalNoteTextBox.Text = s;
+			formAbcCalib.refCalNoteTextBox.Text = new string(Module1.getCharBufferData(Module1.getMeasurementComment(container.list, Conf.Options.Field.MakeMicCal.refCalSlot)));
 
-			n = Conf.Options.Field.MakeMicCal.refLowSlot;
-			s = new string(Module1.getCharBufferData((NativeCharBuffer*) Module1.getMeasurementComment(container.list, n)));
-			formAbcCalib.refLowNoteTextBox.Text = s;
+			formAbcCalib.refLowNoteTextBox.Text = new string(Module1.getCharBufferData(Module1.getMeasurementComment(container.list, Conf.Options.Field.MakeMicCal.refLowSlot)));
 
-			n = Conf.Options.Field.MakeMicCal.refHighSlot;
-			s = new string(Module1.getCharBufferData((NativeCharBuffer*) Module1.getMeasurementComment(container.list, n)));
-			formAbcCalib.refHighNoteTextBox.Text = s;
+			formAbcCalib.refHighNoteTextBox.Text = new string(Module1.getCharBufferData(Module1.getMeasurementComment(container.list, Conf.Options.Field.MakeMicCal.refHighSlot)));
 		}
 
 

@@ -187,9 +187,7 @@ namespace ELREVIK
 				{
 					right = this.autoZoomButton.Location.X + this.autoZoomButton.Width;
 				}
-				Point location = this.coordsLabel.Location;
-				Point value2 = new Point(right, location.Y);
-				this.coordsLabel.Location = value2;
+				this.coordsLabel.Location = new Point(right, this.coordsLabel.Location.Y);
 			}
 		}
 

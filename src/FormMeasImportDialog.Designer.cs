@@ -727,16 +727,16 @@ namespace ELREVIK
 
         private void ImportButton_Click(object sender, System.EventArgs e)
         {
-            this.fFreqImport = sender == this.freqFilename ? true : false;
-            this.fSignalRecImport = sender == this.recFilename ? true : false;
-            this.fImpImport = sender == this.impFilename ? true : false;
+            this.fFreqImport = sender == this.freqFilename;
+            this.fSignalRecImport = sender == this.recFilename;
+            this.fImpImport = sender == this.impFilename;
             this.Close();
         }
 
         private void impulseTextRadioButton_CheckedChanged(object sender, System.EventArgs e)
         {
-            this.impTextfileGroupBox.Enabled = this.impulseTextRadioButton.Checked ? true : false;
-            this.impTextfileRulesGroupBox.Enabled = this.impulseTextRadioButton.Checked ? true : false;
+            this.impTextfileGroupBox.Enabled = this.impulseTextRadioButton.Checked;
+            this.impTextfileRulesGroupBox.Enabled = this.impulseTextRadioButton.Checked;
         }
 
         private void FormMeasImportDialog_Shown(object sender, System.EventArgs e)
@@ -748,26 +748,25 @@ namespace ELREVIK
 
         private void logsweepCheckBox_CheckedChanged(object sender, System.EventArgs e)
         {
-            this.logSweepGroupBox.Enabled = this.logsweepCheckBox.Checked ? true : false;
+            this.logSweepGroupBox.Enabled = this.logsweepCheckBox.Checked;
         }
 
         private void signalMUpDown_ValueChanged(object sender, System.EventArgs e)
         {
             decimal M = this.signalMUpDown.Value;
-            double len = System.Math.Pow((double)2.0, decimal.ToDouble(M)) / 1e3;
+            double len = System.Math.Pow(2.0, decimal.ToDouble(M)) / 1e3;
             this.signalSamplesTextBox.Text = len.ToString("F3");
         }
 
         private void speedZeroButton_Click(object sender, System.EventArgs e)
         {
-            decimal zero = 0;
-            this.recClockPercentUpDown.Value = zero;
+            this.recClockPercentUpDown.Value = 0;
         }
 
         private void sigrecImpMUpDown_ValueChanged(object sender, System.EventArgs e)
         {
             decimal M = this.sigrecImpMUpDown.Value;
-            double len = System.Math.Pow((double)2.0, decimal.ToDouble(M)) / 1e3;
+            double len = System.Math.Pow(2.0, decimal.ToDouble(M)) / 1e3;
             this.sigrecImpLengthTextBox.Text = len.ToString("F3");
         }
     }

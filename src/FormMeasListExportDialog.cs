@@ -151,11 +151,10 @@ namespace ELREVIK
         /// </summary>
         private void DisposeComponents()
         {
-            System.ComponentModel.Container container = this.components;
             // The container may be null, and then nothing is disposed here.
-            if (container != null)
+            if (this.components != null)
             {
-                ((System.IDisposable)container).Dispose();
+                this.components.Dispose();
             }
         }
 

@@ -730,15 +730,15 @@ namespace ELREVIK
             this.timeWindowGroupBox.Enabled = this.timeWindowRadioButton.Checked;
         }
 
-        public void ShowPassGroupBox(bool flag)
+        public void ShowPassGroupBox(bool fShow)
         {
             // The height only changes when the visibility really flips. Without this guard,
-            // repeated calls with the same flag would keep growing or shrinking the form.
-            if (this.fPassGroupBoxShown != flag)
+            // repeated calls with the same value would keep growing or shrinking the form.
+            if (this.fPassGroupBoxShown != fShow)
             {
-                this.fPassGroupBoxShown = flag;
-                this.passGroupBox.Visible = flag;
-                if (flag)
+                this.fPassGroupBoxShown = fShow;
+                this.passGroupBox.Visible = fShow;
+                if (fShow)
                 {
                     this.Height += this.passGroupBox.Height;
                 }
@@ -749,13 +749,13 @@ namespace ELREVIK
             }
         }
 
-        public void ShowFRSmooth(bool flag)
+        public void ShowFRSmooth(bool fShow)
         {
-            if (this.fFRSmoothShown != flag)
+            if (this.fFRSmoothShown != fShow)
             {
-                this.fFRSmoothShown = flag;
-                this.frSmoothGroupBox.Visible = flag;
-                if (flag)
+                this.fFRSmoothShown = fShow;
+                this.frSmoothGroupBox.Visible = fShow;
+                if (fShow)
                 {
                     this.Height += this.frSmoothGroupBox.Height;
                 }
@@ -776,8 +776,8 @@ namespace ELREVIK
         {
             // The result is 3 at index 0 ("1000,000"), 0 at index 3 ("1,000") and -3 at index 6
             // ("0,001"). It depends on the item order set in InitializeComponent.
-            int num = 3 - this.timeOffsetIncDomain.SelectedIndex;
-            this.timeOffsetUpDown.Increment = new decimal(Module1.PowerOfTen(num));
+            int exponent = 3 - this.timeOffsetIncDomain.SelectedIndex;
+            this.timeOffsetUpDown.Increment = new decimal(Module1.PowerOfTen(exponent));
         }
 
         private void highpassCheckBox_CheckedChanged(object sender, EventArgs e)

@@ -133,8 +133,8 @@ internal unsafe partial class Module1
 			m->hdCount = 9;
 			m->hdLength = hdLength;
 			m->hdZero = hdLength / 8;
-			m->harmonics = NewDoubles(9 * hdLength);
-			m->preTops = NewDoubles(9);
+			m->harmonics = NewDoubles(m->hdCount * hdLength);
+			m->preTops = NewDoubles(m->hdCount);
 			for (int k = 2; k <= 10; k++)
 			{
 				m->preTops[k - 2] = -rate * Math.Log(k);
@@ -301,7 +301,7 @@ internal unsafe partial class Module1
 
 		if (m->harmonics != null)
 		{
-			m->hd = NewDoubles(12 * nBins);
+			m->hd = NewDoubles(((int)PlotHD.highest + 1) * nBins);
 			double* thd = m->hd, highest = m->hd + (int)PlotHD.highest * nBins;
 			for (int k = 2; k <= 10; k++)
 			{
@@ -323,7 +323,7 @@ internal unsafe partial class Module1
 				SegmentSpectrum(m, m->noise, re, im, N);
 				double scale = Math.Abs(gain) * Math.Sqrt(m->length / (double)m->hdLength);
 				for (int i = 0; i < nBins; i++)
-					m->hd[nBins + i] = scale * Math.Sqrt(re[i] * re[i] + im[i] * im[i]);
+					m->hd[(int)PlotHD.Noise * nBins + i] = scale * Math.Sqrt(re[i] * re[i] + im[i] * im[i]);
 			}
 		}
 		NativeFree(re);

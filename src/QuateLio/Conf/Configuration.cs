@@ -28,7 +28,7 @@ namespace ELREVIK.QuateLio.Conf {
 	  SaveMeasureWaves = false;
 	  // The parent of the user application data path is used, so the three default wave files
 	  // share one folder above the per-version directory.
-	  string home = System.IO.Directory.GetParent(System.Windows.Forms.Application.UserAppDataPath).FullName;
+	  string home = Module1.GetAppDataFolder();
 	  SaveMeasureOutput = home + @"\Output.wav";
 	  SaveMeasureRec = home + @"\Recording.wav";
 	  SaveMeasureCorr = home + @"\Correlation.wav";
@@ -39,15 +39,15 @@ namespace ELREVIK.QuateLio.Conf {
 	  // An empty or missing path from the file falls back to the same default the constructor
 	  // uses, a file placed in the parent folder of the user application data path.
 	  if(SaveMeasureOutput==null || SaveMeasureOutput.Length<1) {
-	    string home = System.IO.Directory.GetParent(System.Windows.Forms.Application.UserAppDataPath).FullName;
+	    string home = Module1.GetAppDataFolder();
 	    SaveMeasureOutput = home + @"\Output.wav";
 	  }
 	  if(SaveMeasureRec==null || SaveMeasureRec.Length<1) {
-	    string home = System.IO.Directory.GetParent(System.Windows.Forms.Application.UserAppDataPath).FullName;
+	    string home = Module1.GetAppDataFolder();
 	    SaveMeasureRec = home + @"\Recording.wav";
 	  }
 	  if(SaveMeasureCorr==null || SaveMeasureCorr.Length<1) {
-	    string home = System.IO.Directory.GetParent(System.Windows.Forms.Application.UserAppDataPath).FullName;
+	    string home = Module1.GetAppDataFolder();
 	    SaveMeasureCorr = home + @"\Correlation.wav";
 	  }
 	}
